@@ -8,6 +8,7 @@
  * name.
  */
 using GeneXus.Application;
+using GeneXus.Data.NTier;
 using GeneXus.Http.Client;
 using GeneXus.Procedure;
 using GeneXus.Utils;

@@ -1,3 +1,4 @@
+using System;
 using System.Configuration;
 using MySqlConnector;
 using Xunit;
@@ -16,13 +17,23 @@ namespace Tests
 
 		public static void ExecOn( string store, string sql, params object[] values )
 		{
+			Run(store, sql, values, c => c.ExecuteNonQuery());
+		}
+
+		public static long Scalar( string sql )
+		{
+			return Convert.ToInt64(Run("Default", sql, new object[0], c => c.ExecuteScalar()));
+		}
+
+		static object Run( string store, string sql, object[] values, Func<MySqlCommand, object> run )
+		{
 			using ( var connection = new MySqlConnection(ConfigurationManager.ConnectionStrings[store].ConnectionString) )
 			{
 				connection.Open();
 				var command = new MySqlCommand(sql, connection);
 				for ( int i = 0; i < values.Length; i++ )
 					command.Parameters.AddWithValue("@p" + i, values[i]);
-				command.ExecuteNonQuery();
+				return run(command);
 			}
 		}
 

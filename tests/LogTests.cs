@@ -7,11 +7,8 @@ namespace Tests
 {
 	public class LogTests
 	{
-		static readonly string Logs = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logs");
-		static string DayFile
-		{
-			get { DateTime d = DateTime.Today; return Path.Combine(Logs, d.Day + "-" + d.Month + "-" + d.Year + "-log.txt"); }
-		}
+		static readonly string DayFile = Files.DayLog();
+		static readonly string Logs = Path.GetDirectoryName(DayFile);
 
 		static void ClearLogs( )
 		{
@@ -51,7 +48,7 @@ namespace Tests
 		[Fact]
 		public void RestPostThroughTheWebHostWritesTheLine( )
 		{
-			string dayFile = Path.Combine(Web.Root, "logs", Path.GetFileName(DayFile));
+			string dayFile = Files.DayLog();
 			File.Delete(dayFile);
 			string reply = Web.Post("rest/logtxt", "{\"Programname\":\"Rest\",\"Input\":\"por servicio\"}");
 			Assert.Equal("", reply);
@@ -61,7 +58,7 @@ namespace Tests
 		[Fact]
 		public void DebugLogAppendsTimeAndMessageToItsFixedFile( )
 		{
-			string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "drive", "Log", "velritixLog.txt");
+			string file = Files.DebugLog;
 			File.Delete(file);
 			new debuglog2().execute("hola");
 			new debuglog2().execute("");

@@ -5,11 +5,10 @@ using System.Net;
 
 namespace Tests
 {
-	/// <summary>The web host that the test command starts (WebUrl), serving the web root (WebRoot).</summary>
+	/// <summary>The web host that the test command starts (WebUrl).</summary>
 	static class Web
 	{
-		public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["WebRoot"]));
-		static readonly string Url = ConfigurationManager.AppSettings["WebUrl"];
+		public static readonly string Url = ConfigurationManager.AppSettings["WebUrl"];
 
 		/// <summary>POSTs the JSON body and gives the reply's text; a reply other than 2xx throws.</summary>
 		public static string Post( string path, string json )

@@ -28,12 +28,20 @@ namespace GeneXus.Application
 		void CloseConnections( );
 		void SetDefaultTheme( string theme );
 		void SetSubmitInitialConfig( IGxContext context );
+		GxLocation GetLocation( string name );
+		/// <summary>The last SOAP call's error: 0 when it worked.</summary>
+		short GetSoapErr( );
+		string GetSoapErrMsg( );
+		void SetSoapErr( short error, string message );
 	}
 
 	public class GxContext : IGxContext
 	{
 		readonly Dictionary<string, IGxDataStore> dataStores = new Dictionary<string, IGxDataStore>(StringComparer.OrdinalIgnoreCase);
 		IGxSession session;
+		readonly Dictionary<string, GxLocation> locations = new Dictionary<string, GxLocation>();
+		short soapErr;
+		string soapErrMsg = "";
 
 		/// <summary>Bound to the current web request, if there is one.</summary>
 		public GxContext( ) : this(HttpContext.Current)
@@ -53,11 +61,11 @@ namespace GeneXus.Application
 		public HttpContext HttpContext { get; private set; }
 		public string Theme { get; private set; }
 
-		/// <summary>The application's base folder: the web root in a request, else the folder of
-		/// the running program.</summary>
+		/// <summary>The application's base folder: the web root in a request, else the folder that
+		/// the BasePath setting names relative to the running program's.</summary>
 		public string GetPhysicalPath( )
 		{
-			return HttpContext != null ? HttpRuntime.AppDomainAppPath : AppDomain.CurrentDomain.BaseDirectory;
+			return HttpContext != null ? HttpRuntime.AppDomainAppPath : Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Setting("BasePath")));
 		}
 
 		public IGxSession GetSession( )
@@ -95,6 +103,27 @@ namespace GeneXus.Application
 			HttpContext = context.HttpContext;
 		}
 
+		public GxLocation GetLocation( string name )
+		{
+			GxLocation location;
+			if ( !locations.TryGetValue(name, out location) )
+			{
+				location = new GxLocation();
+				location.Url = Setting(name + ".Location");
+				locations[name] = location;
+			}
+			return location;
+		}
+
+		public short GetSoapErr( ) { return soapErr; }
+		public string GetSoapErrMsg( ) { return soapErrMsg; }
+
+		public void SetSoapErr( short error, string message )
+		{
+			soapErr = error;
+			soapErrMsg = message ?? "";
+		}
+
 		/// <summary>An appSettings value of the config file, or "" when it is absent.</summary>
 		public static string Setting( string key )
 		{
@@ -130,6 +159,18 @@ namespace GeneXus.Application
 			if ( parts.Length > 1 )
 				format += " " + (parts[1].Length > 5 ? "HH:mm:ss" : "HH:mm");
 			return value.ToString(format, CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>Formats a number with a picture of Z (blank when a leading zero) and 9 digits.</summary>
+		public string Format( decimal value, string picture )
+		{
+			string digits = Math.Round(Math.Abs(value)).ToString(CultureInfo.InvariantCulture).PadLeft(picture.Length, '0');
+			if ( digits.Length > picture.Length )
+				return new string('*', picture.Length);
+			char[] text = digits.ToCharArray();
+			for ( int i = 0; i < text.Length - 1 && picture[i] == 'Z' && text[i] == '0'; i++ )
+				text[i] = ' ';
+			return (value < 0 ? "-" : "") + new string(text);
 		}
 
 		public DateTime YMDHMSMToT( int year, int month, int day, int hour, int minute, int second, int millisecond )
@@ -171,6 +212,12 @@ namespace GeneXus.Procedure
 	{
 		public IGxContext context { get; set; }
 		public bool IsMain { get; set; }
+
+		/// <summary>Encrypts the text with the hex key (see CryptoImpl).</summary>
+		protected string Encrypt64( string value, string key )
+		{
+			return GeneXus.Encryption.CryptoImpl.Encrypt64(value, key);
+		}
 
 		public virtual void initialize( )
 		{

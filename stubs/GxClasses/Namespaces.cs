@@ -4,3 +4,5 @@ namespace GeneXus.Reorg { class Namespace { } }
 namespace GeneXus.Resources { class Namespace { } }
 namespace GeneXus.Configuration { class Namespace { } }
 namespace GeneXus.Cryptography { class Namespace { } }
+namespace GeneXus.Search { class Namespace { } }
+namespace GeneXus.Metadata { class Namespace { } }
