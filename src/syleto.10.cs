@@ -285,6 +285,7 @@ namespace GeneXus.Programs {
 			AV244cEstados = new GxSimpleCollection<string>();
 			AV6WWPContext = new SdtWWPContext(context);
 			AV51Session = context.GetSession();
+			AV119WebSession = context.GetSession();
 			AV32ColumnsSelectorXML = "";
 			GridRow = new GXWebRow();
 			AV53ManageFiltersXml = "";
@@ -309,6 +310,15 @@ namespace GeneXus.Programs {
 			GXt_char9 = "";
 			ucDvelop_confirmpanel_btnfirmar = new GXUserControl();
 			ucDdo_managefilters = new GXUserControl();
+			cmbavDynamicfiltersselector1 = new GXCombobox();
+			cmbavDynamicfiltersoperator1 = new GXCombobox();
+			cmbavDynamicfiltersselector2 = new GXCombobox();
+			cmbavDynamicfiltersoperator2 = new GXCombobox();
+			cmbavDynamicfiltersselector3 = new GXCombobox();
+			cmbavDynamicfiltersoperator3 = new GXCombobox();
+			chkNDPlanPagoDocumentado = new GXCheckbox();
+			chkNDPreguntaFacturarA = new GXCheckbox();
+			chkNDPolizaReaseguroFacultativo = new GXCheckbox();
 			Ddo_managefilters_Caption = "";
 			lblDynamicfiltersprefix1_Jsonclick = "";
 			lblDynamicfiltersmiddle1_Jsonclick = "";

@@ -13,6 +13,10 @@ namespace GeneXus.Programs
 	public partial class syleto : GeneXus.Http.GXWebComponent, System.Web.SessionState.IRequiresSessionState
 	{
 		private short GRID_nEOF;
+		private int nGXsfl_199_idx=1;
+		private string sGXsfl_199_idx="0001";
+		private string sGXsfl_199_fel_idx="0001";
+		private bool bGXsfl_199_Refreshing=false;
 		private short nGotPars;
 		private short GxWebError;
 		private short nDynComponent;

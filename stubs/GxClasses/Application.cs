@@ -9,6 +9,7 @@ using System.Configuration;
 using System.Globalization;
 using System.IO;
 using System.Threading;
+using System.Text;
 using System.Web;
 using GeneXus.Data;
 using GeneXus.Data.ADO;
@@ -21,7 +22,7 @@ namespace GeneXus.Application
 		short Gx_err { get; set; }
 		GxFileIO FileIOInstance { get; }
 		LocalUtil localUtil { get; }
-		HttpContext HttpContext { get; }
+		HttpContext HttpContext { get; set; }
 		IGxSession GetSession( );
 		string GetPhysicalPath( );
 		IGxDataStore GetDataStore( string name );
@@ -33,6 +34,25 @@ namespace GeneXus.Application
 		short GetSoapErr( );
 		string GetSoapErrMsg( );
 		void SetSoapErr( short error, string message );
+		/// <summary>The page being drawn: its body, hidden fields, messages, windows to open and
+		/// the user-control methods asked for.</summary>
+		void WriteHtmlText( string text );
+		string HtmlBody { get; }
+		IDictionary<string, string> HiddenFields { get; }
+		msglist GX_msglist { get; }
+		IList<string> Windows { get; }
+		ISet<string> UsercontrolMethods { get; }
+		HttpAjaxContext httpAjaxContext { get; }
+		void NewWindow( GeneXus.Http.GXWindow window );
+		void PopUp( string url, object[] parms );
+		short wbGlbDoneStart { get; set; }
+		short nUserReturn { get; set; }
+		bool isSpaRequest( );
+		bool WillRedirect( );
+		string GetRequestMethod( );
+		string GetCookie( string name );
+		string GetMessage( string id, string parm );
+		string GetMessage( string id, object[] parms );
 	}
 
 	public class GxContext : IGxContext
@@ -58,7 +78,7 @@ namespace GeneXus.Application
 		public short Gx_err { get; set; }
 		public GxFileIO FileIOInstance { get; private set; }
 		public LocalUtil localUtil { get; private set; }
-		public HttpContext HttpContext { get; private set; }
+		public HttpContext HttpContext { get; set; }
 		public string Theme { get; private set; }
 
 		/// <summary>The application's base folder: the web root in a request, else the folder that
@@ -124,6 +144,46 @@ namespace GeneXus.Application
 			soapErrMsg = message ?? "";
 		}
 
+		readonly StringBuilder body = new StringBuilder();
+		readonly Dictionary<string, string> hiddenFields = new Dictionary<string, string>();
+		readonly msglist messages = new msglist();
+		readonly List<string> windows = new List<string>();
+		readonly HashSet<string> usercontrolMethods = new HashSet<string>();
+		readonly HttpAjaxContext ajaxContext = new HttpAjaxContext();
+
+		public void WriteHtmlText( string text ) { body.Append(text); }
+		public string HtmlBody { get { return body.ToString(); } }
+		public IDictionary<string, string> HiddenFields { get { return hiddenFields; } }
+		public msglist GX_msglist { get { return messages; } }
+		public IList<string> Windows { get { return windows; } }
+		public ISet<string> UsercontrolMethods { get { return usercontrolMethods; } }
+		public HttpAjaxContext httpAjaxContext { get { return ajaxContext; } }
+		public void NewWindow( GeneXus.Http.GXWindow window ) { windows.Add(window.Url); }
+		public void PopUp( string url, object[] parms ) { windows.Add(url); }
+		public short wbGlbDoneStart { get; set; }
+		public short nUserReturn { get; set; }
+		public bool isSpaRequest( ) { return false; }
+		public bool WillRedirect( ) { return HttpContext != null && HttpContext.Response.IsRequestBeingRedirected; }
+		public string GetRequestMethod( ) { return HttpContext == null ? "GET" : HttpContext.Request.HttpMethod; }
+
+		public string GetCookie( string name )
+		{
+			HttpCookie cookie = HttpContext == null ? null : HttpContext.Request.Cookies[name];
+			return cookie == null ? "" : cookie.Value;
+		}
+
+		/// <summary>The text of a runtime message: GXM_badnum, GXM_faildate (with the field).</summary>
+		public string GetMessage( string id, string parm )
+		{
+			return GetMessage(id, new object[] { parm });
+		}
+
+		public string GetMessage( string id, object[] parms )
+		{
+			string text = id == "GXM_badnum" ? "Número no válido" : id == "GXM_faildate" ? "Fecha no válida en {0}" : id;
+			return string.Format(text, parms);
+		}
+
 		/// <summary>An appSettings value of the config file, or "" when it is absent.</summary>
 		public static string Setting( string key )
 		{
@@ -171,6 +231,39 @@ namespace GeneXus.Application
 			for ( int i = 0; i < text.Length - 1 && picture[i] == 'Z' && text[i] == '0'; i++ )
 				text[i] = ' ';
 			return (value < 0 ? "-" : "") + new string(text);
+		}
+
+		/// <summary>A text as it is (no picture applies to text here).</summary>
+		public string Format( string value, string picture )
+		{
+			return value ?? "";
+		}
+
+		static readonly string[] DateFormats = { "dd/MM/yyyy", "d/M/yyyy", "dd/MM/yy", "yyyy-MM-dd" };
+
+		/// <summary>A day-month-year text as a date; empty or not a date gives the empty date.</summary>
+		public DateTime CToD( string text, int dateFormat )
+		{
+			DateTime date;
+			return DateTime.TryParseExact((text ?? "").Trim(), DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out date) ? date : DateTime.MinValue;
+		}
+
+		/// <summary>1 when the text is empty or a valid day-month-year date, else 0.</summary>
+		public int VCDate( string text, int dateFormat )
+		{
+			return string.IsNullOrWhiteSpace(text) || CToD(text, dateFormat) != DateTime.MinValue ? 1 : 0;
+		}
+
+		/// <summary>The date as dd/mm/yyyy with the separator given; "" for the empty date.</summary>
+		public string DToC( DateTime date, int dateFormat, string separator )
+		{
+			return date == DateTime.MinValue ? "" : date.ToString("dd'" + separator + "'MM'" + separator + "'yyyy", CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>A number written with the given thousands separator and decimal point.</summary>
+		public decimal CToN( string text, string thousandsSeparator, string decimalPoint )
+		{
+			return NumberUtil.Val((text ?? "").Replace(thousandsSeparator, ""), decimalPoint);
 		}
 
 		public DateTime YMDHMSMToT( int year, int month, int day, int hour, int minute, int second, int millisecond )

@@ -102,6 +102,12 @@ namespace GeneXus.Data.NTier
 		string getLongVarchar( int column );
 		long getLong( int column );
 		short getShort( int column );
+		int getInt( int column );
+		bool getBool( int column );
+		decimal getDecimal( int column );
+		DateTime getGXDate( int column );
+		DateTime getGXDateTime( int column );
+		string getString( int column, int length );
 		bool wasNull( int column );
 	}
 
@@ -115,6 +121,13 @@ namespace GeneXus.Data.NTier
 		ICursor[] getCursors( );
 		void getResults( int cursor, IFieldGetter rslt, object[] buf );
 		void setParameters( int cursor, IFieldSetter stmt, object[] parms );
+	}
+
+	/// <summary>A helper whose cursors' SQL depends on the values given to dynParam: it gives
+	/// {the SQL, short[] a flag a parameter, 1 when the SQL uses it}.</summary>
+	public interface IDynamicDataStoreHelper
+	{
+		object[] getDynamicStatement( int cursor, IGxContext context, object[] dynConstraints );
 	}
 
 	public class DataStoreHelperBase
@@ -162,6 +175,7 @@ namespace GeneXus.Data.NTier
 
 	public interface IDataStoreProvider
 	{
+		void dynParam( int cursor, object[] constraints );
 		void execute( int cursor );
 		void execute( int cursor, object[] parms );
 		void readNext( int cursor );
@@ -183,6 +197,7 @@ namespace GeneXus.Data.NTier
 		readonly GxDataStore dataStore;
 		readonly List<object[]>[] rows;
 		readonly int[] positions;
+		readonly object[][] constraints;
 
 		public DataStoreProvider( IGxContext context, IDataStoreHelper helper, object[][] buffers )
 		{
@@ -192,9 +207,16 @@ namespace GeneXus.Data.NTier
 			cursors = helper.getCursors();
 			rows = new List<object[]>[cursors.Length];
 			positions = new int[cursors.Length];
+			constraints = new object[cursors.Length][];
 			var nameMethod = helper.GetType().GetMethod("getDataStoreName", Type.EmptyTypes);
 			string storeName = nameMethod == null ? "Default" : (string)nameMethod.Invoke(helper, null);
 			dataStore = (GxDataStore)context.GetDataStore(storeName);
+		}
+
+		/// <summary>Keeps the values ({values, types}) that the cursor's SQL is built from.</summary>
+		public void dynParam( int cursor, object[] constraints )
+		{
+			this.constraints[cursor] = (object[])constraints[0];
 		}
 
 		public void execute( int cursor )
@@ -207,13 +229,24 @@ namespace GeneXus.Data.NTier
 			CursorDef def = cursors[cursor].Definition;
 			using ( MySqlCommand command = dataStore.Connection.CreateCommand() )
 			{
-				command.CommandText = dataStore.SqlServerDialect ? SqlDialect.ToMariaDb(def.Sql) : def.Sql;
-				foreach ( object[] parm in def.Parameters )
+				string sql = def.Sql;
+				short[] used = null;
+				if ( constraints[cursor] != null )
 				{
-					string name = (string)parm[0];
-					command.Parameters.Add(new MySqlParameter(name.StartsWith("@") ? name : null, null));
+					object[] statement = ((IDynamicDataStoreHelper)helper).getDynamicStatement(cursor, context, constraints[cursor]);
+					sql = (string)statement[0];
+					used = (short[])statement[1];
 				}
-				helper.setParameters(cursor, new FieldSetter(command), parms);
+				command.CommandText = dataStore.SqlServerDialect ? SqlDialect.ToMariaDb(sql) : sql;
+				for ( int i = 0; i < def.Parameters.Length; i++ )
+				{
+					string name = (string)((object[])def.Parameters[i])[0];
+					if ( !name.StartsWith("@") )
+						command.Parameters.Add(new MySqlParameter(null, null));
+					else if ( (used == null || used[i] != 0) && !command.Parameters.Contains(name) )
+						command.Parameters.Add(new MySqlParameter(name, null));
+				}
+				helper.setParameters(cursor, new FieldSetter(command, def.Parameters), parms);
 				List<object[]> read = new List<object[]>();
 				using ( MySqlDataReader reader = command.ExecuteReader() )
 				{
@@ -256,6 +289,7 @@ namespace GeneXus.Data.NTier
 		{
 			sql = Regex.Replace(sql, @"\[([^\]]+)\]", "`$1`");
 			sql = Regex.Replace(sql, @"\s+WITH\s*\(\s*NOLOCK\s*\)", "", RegexOptions.IgnoreCase);
+			sql = Regex.Replace(sql, @"'%' \+ (@\w+)", "CONCAT('%', $1)");
 			sql = Regex.Replace(sql, @"STRING_ESCAPE\(([^,()]+),\s*'json'\)", "SUBSTRING(JSON_QUOTE($1), 2, CHAR_LENGTH(JSON_QUOTE($1)) - 2)", RegexOptions.IgnoreCase);
 			Match top = Regex.Match(sql, @"^\s*SELECT\s+TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
 			if ( top.Success )
@@ -291,21 +325,34 @@ namespace GeneXus.Data.NTier.ADO
 		public string getLongVarchar( int column ) { return getVarchar(column); }
 		public long getLong( int column ) { return Convert.ToInt64(Value(column) ?? 0); }
 		public short getShort( int column ) { return Convert.ToInt16(Value(column) ?? 0); }
+		public int getInt( int column ) { return Convert.ToInt32(Value(column) ?? 0); }
+		public bool getBool( int column ) { return Convert.ToBoolean(Value(column) ?? false); }
+		public decimal getDecimal( int column ) { return Convert.ToDecimal(Value(column) ?? 0m); }
+		public DateTime getGXDate( int column ) { return ((DateTime?)Value(column) ?? DateTime.MinValue).Date; }
+		public DateTime getGXDateTime( int column ) { return (DateTime?)Value(column) ?? DateTime.MinValue; }
+		public string getString( int column, int length ) { return getVarchar(column).PadRight(length); }
 	}
 
-	/// <summary>Sets a command's parameters, numbered from 1 in the cursor's order.</summary>
+	/// <summary>Sets a command's parameters, numbered from 1 in the cursor's order: a named one
+	/// by its name, when the SQL uses it; a positional one (?) by its place.</summary>
 	public class FieldSetter : IFieldSetter
 	{
 		readonly MySqlCommand command;
+		readonly object[] parameters;
 
-		public FieldSetter( MySqlCommand command )
+		public FieldSetter( MySqlCommand command, object[] parameters )
 		{
 			this.command = command;
+			this.parameters = parameters;
 		}
 
 		public void SetParameter( int position, object value )
 		{
-			command.Parameters[position - 1].Value = value;
+			string name = (string)((object[])parameters[position - 1])[0];
+			if ( !name.StartsWith("@") )
+				command.Parameters[position - 1].Value = value;
+			else if ( command.Parameters.Contains(name) )
+				command.Parameters[name].Value = value;
 		}
 	}
 }

@@ -108,14 +108,40 @@ namespace GeneXus.Encryption
 	/// random IV followed by the cipher text of the UTF-8 input.</summary>
 	public static class CryptoImpl
 	{
-		public static string Encrypt64( string value, string hexKey )
+		static byte[] Key( string hexKey )
 		{
 			byte[] key = new byte[hexKey.Length / 2];
 			for ( int i = 0; i < key.Length; i++ )
 				key[i] = Convert.ToByte(hexKey.Substring(2 * i, 2), 16);
+			return key;
+		}
+
+		/// <summary>The inverse of Encrypt64; "" when the text does not decrypt under the key.</summary>
+		public static string Decrypt64( string value, string hexKey )
+		{
+			try
+			{
+				byte[] all = Convert.FromBase64String(value ?? "");
+				using ( Aes aes = Aes.Create() )
+				{
+					aes.Key = Key(hexKey);
+					byte[] iv = new byte[16];
+					Array.Copy(all, iv, 16);
+					aes.IV = iv;
+					return Encoding.UTF8.GetString(aes.CreateDecryptor().TransformFinalBlock(all, 16, all.Length - 16));
+				}
+			}
+			catch ( Exception )
+			{
+				return "";
+			}
+		}
+
+		public static string Encrypt64( string value, string hexKey )
+		{
 			using ( Aes aes = Aes.Create() )
 			{
-				aes.Key = key;
+				aes.Key = Key(hexKey);
 				aes.GenerateIV();
 				byte[] plain = Encoding.UTF8.GetBytes(value ?? "");
 				byte[] cipher = aes.CreateEncryptor().TransformFinalBlock(plain, 0, plain.Length);
@@ -124,6 +150,18 @@ namespace GeneXus.Encryption
 				cipher.CopyTo(all, aes.IV.Length);
 				return Convert.ToBase64String(all);
 			}
+		}
+	}
+}
+
+namespace GeneXus.Encryption
+{
+	public static class Crypto
+	{
+		/// <summary>This server's key for signatures (the ServerKey setting).</summary>
+		public static string GetServerKey( )
+		{
+			return GeneXus.Application.GxContext.Setting("ServerKey");
 		}
 	}
 }

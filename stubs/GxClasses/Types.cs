@@ -117,6 +117,12 @@ namespace GeneXus.Utils
 	/// <summary>A list of simple values; its XML holds one "item" element a value.</summary>
 	public class GxSimpleCollection<T> : List<T>, IGxSerializable
 	{
+		/// <summary>The item at a position counted from 1.</summary>
+		public object Item( int index )
+		{
+			return this[index - 1];
+		}
+
 		public void Add( T value, int index )
 		{
 			if ( index <= 0 || index > Count )
@@ -237,6 +243,21 @@ namespace GeneXus.Utils
 			if ( type == typeof(bool) )
 				return element.Value == "true" || element.Value == "True";
 			return Convert.ChangeType(element.Value, type, CultureInfo.InvariantCulture);
+		}
+	}
+}
+
+namespace GeneXus.Utils
+{
+	/// <summary>A list of SDTs.</summary>
+	public class GXBaseCollection<T> : GxSimpleCollection<T> where T : GxUserType
+	{
+		public GXBaseCollection( )
+		{
+		}
+
+		public GXBaseCollection( GeneXus.Application.IGxContext context, string itemName, string nameSpace )
+		{
 		}
 	}
 }

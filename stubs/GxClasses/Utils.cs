@@ -41,6 +41,47 @@ namespace GeneXus.Utils
 			return s.PadLeft(length);
 		}
 
+		public static string LTrim( string s )
+		{
+			return s == null ? "" : s.TrimStart(' ');
+		}
+
+		public static string Concat( string a, string b, string separator )
+		{
+			return (a ?? "") + separator + (b ?? "");
+		}
+
+		public static string PadR( string s, int length, string fill )
+		{
+			s = s ?? "";
+			while ( s.Length < length )
+				s += fill;
+			return s.Substring(0, length);
+		}
+
+		public static string PadL( string s, int length, string fill )
+		{
+			s = s ?? "";
+			while ( s.Length < length )
+				s = fill + s;
+			return s.Substring(s.Length - length);
+		}
+
+		public static bool StrToBool( string s )
+		{
+			s = Trim(s).ToLowerInvariant();
+			return s == "true" || s == "1" || s == "-1";
+		}
+
+		/// <summary>The number with the given decimals, decimal point and thousands separator,
+		/// right-aligned in length characters.</summary>
+		public static string NToC( decimal value, int length, int decimals, string decimalPoint, string thousandsSeparator )
+		{
+			NumberFormatInfo format = new NumberFormatInfo { NumberDecimalSeparator = decimalPoint, NumberGroupSeparator = thousandsSeparator };
+			string s = Math.Round(value, decimals, MidpointRounding.AwayFromZero).ToString((string.IsNullOrEmpty(thousandsSeparator) ? "F" : "N") + decimals, format);
+			return s.PadLeft(length);
+		}
+
 		public static string LTrimStr( decimal value, int length, int decimals )
 		{
 			return Str(value, length, decimals).TrimStart(' ');
@@ -66,6 +107,11 @@ namespace GeneXus.Utils
 			string number = m.Value.Trim().Replace(decimalPoint, ".");
 			decimal result;
 			return decimal.TryParse(number, NumberStyles.Number, CultureInfo.InvariantCulture, out result) ? result : 0;
+		}
+
+		public static long Int( long value )
+		{
+			return value;
 		}
 	}
 
