@@ -14,7 +14,7 @@ stop() {
 trap stop EXIT INT TERM
 scripts/db.sh start
 scripts/web.sh start
-echo "Web:      http://127.0.0.1:18000/"
+echo "Sign in:  http://127.0.0.1:18000/signin.aspx (then syleto.aspx, the payment plans)"
 echo "REST log: POST http://127.0.0.1:18000/rest/logtxt  {\"Programname\":\"X\",\"Input\":\"Y\"}"
 echo "Logs:     web/logs/ (logtxt), web/drive/Log/velritixLog.txt (debuglog2), var/log/ (servers)"
 while true; do sleep 1; done

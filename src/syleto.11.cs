@@ -99,7 +99,8 @@ namespace GeneXus.Programs
 		/// <summary>
 		/// Runs the handler of the event posted in _EventName. A grid row's event first reads that
 		/// row's values (_EventGridId 199, row _EventRowId); the enabled state of the dynamic
-		/// filter rows 2 and 3 is posted with the page, as the events' input.
+		/// filter rows 2 and 3 is posted with the page, and the broker is the session's, as the
+		/// events' input (the paging handlers count the broker's plans before Refresh runs).
 		/// </summary>
 		protected void EVT2I2( )
 		{
@@ -110,6 +111,7 @@ namespace GeneXus.Programs
 			{
 				sEvt = sEvt.Substring(sPrefix.Length);
 			}
+			AV217CorredorId = (long)(NumberUtil.Val( AV119WebSession.Get("CorredorId"), "."));
 			if ( ! String.IsNullOrEmpty(cgiGet( sPrefix+"vDYNAMICFILTERSENABLED2")) )
 			{
 				AV20DynamicFiltersEnabled2 = StringUtil.StrToBool( cgiGet( sPrefix+"vDYNAMICFILTERSENABLED2"));
