@@ -116,6 +116,10 @@ namespace GeneXus.Programs
 			{
 				AV20DynamicFiltersEnabled2 = StringUtil.StrToBool( cgiGet( sPrefix+"vDYNAMICFILTERSENABLED2"));
 				AV24DynamicFiltersEnabled3 = StringUtil.StrToBool( cgiGet( sPrefix+"vDYNAMICFILTERSENABLED3"));
+				imgAdddynamicfilters1_Visible = (AV20DynamicFiltersEnabled2 ? 0 : 1);
+				imgRemovedynamicfilters1_Visible = (AV20DynamicFiltersEnabled2 ? 1 : 0);
+				imgAdddynamicfilters2_Visible = (AV24DynamicFiltersEnabled3 ? 0 : 1);
+				imgRemovedynamicfilters2_Visible = (AV24DynamicFiltersEnabled3 ? 1 : 0);
 			}
 			if ( StringUtil.StrCmp(EvtGridId, "199") == 0 )
 			{
@@ -136,6 +140,10 @@ namespace GeneXus.Programs
 				else if ( StringUtil.StrCmp(sEvt, "GRIDPAGINATIONBAR.CHANGEROWSPERPAGE") == 0 )
 				{
 					E122I2( ) ;
+				}
+				else if ( StringUtil.StrCmp(sEvt, "DDO_GRID.ONOPTIONCLICKED") == 0 )
+				{
+					E132I2( ) ;
 				}
 				else if ( StringUtil.StrCmp(sEvt, "'REMOVEDYNAMICFILTERS1'") == 0 )
 				{

@@ -21,7 +21,7 @@ namespace GeneXus.Programs
 {
 	public class syleto__default : DataStoreHelperBase, IDataStoreHelper, IDynamicDataStoreHelper
 	{
-		private static readonly string[] prmNames = {
+		internal static readonly string[] prmNames = {
 			"@AV217CorredorId",
 			"@lV259Syletods_3_ndpolizanumero1",
 			"@lV259Syletods_3_ndpolizanumero1",
@@ -220,7 +220,7 @@ namespace GeneXus.Programs
 			if ( toSet ) AddWhere(ref w, GXv_int, prm+1, column + " <= @");
 		}
 
-		static string sWhere( Object[] c ,
+		internal static string sWhere( Object[] c ,
 							  short[] GXv_int )
 		{
 			string w = "";

@@ -172,7 +172,7 @@ namespace GeneXus.WebControls
 				if ( proc == null )
 					yield break;
 				object instance = Activator.CreateInstance(proc, context);
-				object[] args = { "DDO_" + columnName.ToUpperInvariant(), "", "", null, null, null };
+				object[] args = { "DDO_" + columnName.ToUpperInvariant(), "", "", null };
 				proc.GetMethod("execute").Invoke(instance, args);
 				JArray values = JArray.Parse((string)args[3] ?? "[]");
 				foreach ( JToken v in values )
