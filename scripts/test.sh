@@ -14,7 +14,7 @@ scripts/db.sh start
 scripts/web.sh start
 export MONO_IOMAP=all
 status=0
-mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" tests/bin/Debug/net48/Tests.dll \
+mono --debug "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" tests/bin/Debug/net48/Tests.dll \
 	| tee var/log/tests.log || status=$?
 # The runner's summary as the plain closing line "N passed, N failed".
 awk '/Total:/ { gsub(/,/, ""); for (i = 1; i < NF; i++) v[$i] = $(i + 1)
