@@ -112,13 +112,20 @@ namespace GeneXus.Programs {
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV18url_poliza)) )
          {
             WebClient client = new WebClient();
-            // DownloadData throws on a network or HTTP error, which leaves executePrivate before
-            // any log line is written and before cleanup runs.
-            byte[] bytes = client.DownloadData(AV18url_poliza);
-            // Encodes the whole byte array; for example, the bytes 1, 2, 3 become "AQID".
-            string base64String = Convert.ToBase64String(bytes, 0, bytes.Length);
-            AV15base64 = base64String;
-            new logtxt(context ).execute(  AV24Pgmname, StringUtil.Format( "PÓLIZA %1 OBTENIDA DESDE SOF", AV9PolizaNumero, "", "", "", "", "", "", "", "")) ;
+            // A network or HTTP error (SOF does not hold the policy) leaves the result empty, so
+            // the caller tells the user the policy was not found; the error is logged.
+            try
+            {
+               byte[] bytes = client.DownloadData(AV18url_poliza);
+               // Encodes the whole byte array; for example, the bytes 1, 2, 3 become "AQID".
+               string base64String = Convert.ToBase64String(bytes, 0, bytes.Length);
+               AV15base64 = base64String;
+               new logtxt(context ).execute(  AV24Pgmname, StringUtil.Format( "PÓLIZA %1 OBTENIDA DESDE SOF", AV9PolizaNumero, "", "", "", "", "", "", "", "")) ;
+            }
+            catch ( WebException e )
+            {
+               new logtxt(context ).execute(  AV24Pgmname, e.Message) ;
+            }
          }
          else
          {

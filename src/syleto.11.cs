@@ -189,6 +189,14 @@ namespace GeneXus.Programs
 				{
 					E272I2( ) ;
 				}
+				else if ( StringUtil.StrCmp(sEvt, "VBTNFIRMAR.CLICK") == 0 )
+				{
+					E342I2( ) ;
+				}
+				else if ( StringUtil.StrCmp(sEvt, "DVELOP_CONFIRMPANEL_BTNFIRMAR.CLOSE") == 0 )
+				{
+					E352I2( ) ;
+				}
 				else if ( StringUtil.StrCmp(sEvt, "'DOVERGRILLAUNLOCKED'") == 0 )
 				{
 					E312I2( ) ;
