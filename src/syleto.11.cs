@@ -145,6 +145,18 @@ namespace GeneXus.Programs
 				{
 					E132I2( ) ;
 				}
+				else if ( StringUtil.StrCmp(sEvt, "DDO_GRIDCOLUMNSSELECTOR.ONCOLUMNSCHANGED") == 0 )
+				{
+					E142I2( ) ;
+				}
+				else if ( StringUtil.StrCmp(sEvt, "DDO_MANAGEFILTERS.ONOPTIONCLICKED") == 0 )
+				{
+					E152I2( ) ;
+				}
+				else if ( StringUtil.StrCmp(sEvt, "'DOEXPORT'") == 0 )
+				{
+					E202I2( ) ;
+				}
 				else if ( StringUtil.StrCmp(sEvt, "'REMOVEDYNAMICFILTERS1'") == 0 )
 				{
 					E162I2( ) ;

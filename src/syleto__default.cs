@@ -246,7 +246,7 @@ namespace GeneXus.Programs
 		}
 
 		/* AV14OrderedBy is the column's sort value in Ddo_grid_Columnssortvalues; the key breaks ties. */
-		static string sOrder( Object[] c )
+		internal static string sOrder( Object[] c )
 		{
 			string[] columns = { "[PCPolizaNDId]", "[NDPlanPagoFechaEmision]", "[NDPlanPagoFolio]", "[NDPolizaNumero]", "[NDPolizaEndosoNumeros]", "[NDPlanPagoMontoFinal]", "[NDPlanPagoVigenciaDesde]", "[NDPlanPagoVigenciaHasta]", "[NDContratanteCodIdentificador]", "[NDContratanteNombreCompleto]", "[NDPlanPagoMontoCLP]", "[NDPolizaParticipacion]", "[NDPolizaParticipacionDes]", "[NDPolizaReaseguroFacultativo]" };
 			short orderedBy = (short)c[70];

@@ -55,7 +55,7 @@ namespace GeneXus.Programs
 			int GXv_col = Array.FindIndex(columns, GXv_name => StringUtil.StrCmp("DDO_"+GXv_name.ToUpperInvariant(), AV8DDOName) == 0);
 			if ( GXv_col >= 0 )
 			{
-				Object[] GXv_c = Filters();
+				Object[] GXv_c = Filters(context, AV11GridState);
 				GXv_c[selPlaces[GXv_col]] = "";
 				GXv_c[selPlaces[GXv_col]+1] = AV9SearchTxt;
 				GXv_c[57] = "[" + columns[GXv_col] + "]";
@@ -74,7 +74,8 @@ namespace GeneXus.Programs
 
 		/* The grid's filters in the order of syleto's dynParam values (its dynamic filter rows, then
 		   its column filters), and a place for the column read. */
-		private Object[] Filters( )
+		internal static Object[] Filters( IGxContext context ,
+										  SdtWWPGridState AV11GridState )
 		{
 			Object[] c = new Object[58];
 			for ( int row = 0; row < 3; row++ )
@@ -113,28 +114,29 @@ namespace GeneXus.Programs
 			string[] texts = { "TFNDPLANPAGOFOLIO", "TFNDPOLIZANUMERO", "TFNDCONTRATANTECODIDENTIFICADOR", "TFNDCONTRATANTENOMBRECOMPLETO", "TFNDPOLIZAPARTICIPACION", "TFNDPOLIZAPARTICIPACIONDES" };
 			for ( int i = 0; i < texts.Length; i++ )
 			{
-				c[selPlaces[i]] = Value(texts[i]+"_SEL", false);
-				c[selPlaces[i]+1] = Value(texts[i], false);
+				c[selPlaces[i]] = Value(AV11GridState, texts[i]+"_SEL", false);
+				c[selPlaces[i]+1] = Value(AV11GridState, texts[i], false);
 			}
-			c[36] = (short)(NumberUtil.Val( Value("TFNDPOLIZAENDOSONUMEROS", false), "."));
-			c[37] = (short)(NumberUtil.Val( Value("TFNDPOLIZAENDOSONUMEROS", true), "."));
-			c[38] = context.localUtil.CToD( Value("TFNDPLANPAGOFECHAEMISION", false), 2);
-			c[39] = context.localUtil.CToD( Value("TFNDPLANPAGOFECHAEMISION", true), 2);
-			c[40] = NumberUtil.Val( Value("TFNDPLANPAGOMONTOFINAL", false), ".");
-			c[41] = NumberUtil.Val( Value("TFNDPLANPAGOMONTOFINAL", true), ".");
-			c[42] = context.localUtil.CToD( Value("TFNDPLANPAGOVIGENCIADESDE", false), 2);
-			c[43] = context.localUtil.CToD( Value("TFNDPLANPAGOVIGENCIADESDE", true), 2);
-			c[44] = context.localUtil.CToD( Value("TFNDPLANPAGOVIGENCIAHASTA", false), 2);
-			c[45] = context.localUtil.CToD( Value("TFNDPLANPAGOVIGENCIAHASTA", true), 2);
-			c[50] = NumberUtil.Val( Value("TFNDPLANPAGOMONTOCLP", false), ".");
-			c[51] = NumberUtil.Val( Value("TFNDPLANPAGOMONTOCLP", true), ".");
-			c[56] = (short)(NumberUtil.Val( Value("TFNDPOLIZAREASEGUROFACULTATIVO_SEL", false), "."));
+			c[36] = (short)(NumberUtil.Val( Value(AV11GridState, "TFNDPOLIZAENDOSONUMEROS", false), "."));
+			c[37] = (short)(NumberUtil.Val( Value(AV11GridState, "TFNDPOLIZAENDOSONUMEROS", true), "."));
+			c[38] = context.localUtil.CToD( Value(AV11GridState, "TFNDPLANPAGOFECHAEMISION", false), 2);
+			c[39] = context.localUtil.CToD( Value(AV11GridState, "TFNDPLANPAGOFECHAEMISION", true), 2);
+			c[40] = NumberUtil.Val( Value(AV11GridState, "TFNDPLANPAGOMONTOFINAL", false), ".");
+			c[41] = NumberUtil.Val( Value(AV11GridState, "TFNDPLANPAGOMONTOFINAL", true), ".");
+			c[42] = context.localUtil.CToD( Value(AV11GridState, "TFNDPLANPAGOVIGENCIADESDE", false), 2);
+			c[43] = context.localUtil.CToD( Value(AV11GridState, "TFNDPLANPAGOVIGENCIADESDE", true), 2);
+			c[44] = context.localUtil.CToD( Value(AV11GridState, "TFNDPLANPAGOVIGENCIAHASTA", false), 2);
+			c[45] = context.localUtil.CToD( Value(AV11GridState, "TFNDPLANPAGOVIGENCIAHASTA", true), 2);
+			c[50] = NumberUtil.Val( Value(AV11GridState, "TFNDPLANPAGOMONTOCLP", false), ".");
+			c[51] = NumberUtil.Val( Value(AV11GridState, "TFNDPLANPAGOMONTOCLP", true), ".");
+			c[56] = (short)(NumberUtil.Val( Value(AV11GridState, "TFNDPOLIZAREASEGUROFACULTATIVO_SEL", false), "."));
 			return c;
 		}
 
 		/* A column filter's value (or upper value) in the grid state; "" when it has none. */
-		private string Value( string name ,
-							  bool to )
+		private static string Value( SdtWWPGridState AV11GridState ,
+									 string name ,
+									 bool to )
 		{
 			foreach ( SdtWWPGridState_FilterValue f in AV11GridState.gxTpr_Filtervalues )
 			{
@@ -147,7 +149,7 @@ namespace GeneXus.Programs
 		}
 
 		/* The cursor's parameters from the filters, in the order of syleto's H002I3. */
-		private static Object[] Parameters( long corredorId ,
+		internal static Object[] Parameters( long corredorId ,
 											Object[] c )
 		{
 			Func<Object, Object> like = v => StringUtil.Concat( StringUtil.RTrim( (string)v), "%", "");

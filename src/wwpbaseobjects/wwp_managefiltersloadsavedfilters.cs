@@ -1,6 +1,6 @@
 /*
- * The manage-filters menu of a grid: "Limpiar filtros" (event key <#Clean#>) and one option a
- * filter saved under the key given. The saved filters are a JSON object, name to grid-state XML,
+ * The manage-filters menu of a grid: "Limpiar filtros" (event key <#Clean#>), "Guardar filtro como"
+ * (<#Save#>) and one option a filter saved under the key given. The saved filters are a JSON object, name to grid-state XML,
  * kept as the user's value of that key (see saveuserkeyvalue); a saved filter's event key is
  * "<#Filter#>" followed by its name. The hide call and the filters table name are the menu's
  * client action, which this page does not use.
@@ -45,6 +45,10 @@ namespace GeneXus.Programs.wwpbaseobjects
 			AV10Item = new SdtDVB_SDTDropDownOptionsData_Item(context);
 			AV10Item.gxTpr_Title = "Limpiar filtros";
 			AV10Item.gxTpr_Eventkey = "<#Clean#>";
+			AV9ManageFiltersData.Add(AV10Item, 0);
+			AV10Item = new SdtDVB_SDTDropDownOptionsData_Item(context);
+			AV10Item.gxTpr_Title = "Guardar filtro como";
+			AV10Item.gxTpr_Eventkey = "<#Save#>";
 			AV9ManageFiltersData.Add(AV10Item, 0);
 			AV11SavedFilters = context.GetSession().Get(AV8UserKey);
 			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV11SavedFilters)) )
