@@ -25,4 +25,3 @@ namespace GeneXus.Export { class Namespace { } }
 namespace Amib.Threading { class Namespace { } }
 namespace GeneXus.Web.Security { class Namespace { } }
 namespace GeneXus.WebControls.SilverDesign { class Namespace { } }
-namespace GeneXus.Http.Server { class Namespace { } }

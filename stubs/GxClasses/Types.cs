@@ -48,28 +48,17 @@ namespace GeneXus.Utils
 		/// text is not a JSON object.</summary>
 		public bool FromJSonString( string json, object messages )
 		{
-			try
-			{
-				FromJToken(JToken.Parse(json));
-				return true;
-			}
-			catch ( Newtonsoft.Json.JsonException )
-			{
-				return false;
-			}
+			return GxValues.FromJSonString(this, json);
 		}
 
 		public string ToXml( bool includeHeader, bool includeState, string name, string nameSpace )
 		{
-			XElement element = new XElement(XName.Get(name, nameSpace ?? ""));
-			ToXElement(element);
-			return element.ToString(SaveOptions.DisableFormatting);
+			return GxValues.ToXml(this, name, nameSpace);
 		}
 
 		public void FromXml( string xml, object messages, string name, string nameSpace )
 		{
-			if ( !string.IsNullOrWhiteSpace(xml) )
-				FromXElement(XElement.Parse(xml));
+			GxValues.FromXml(this, xml);
 		}
 
 		public JToken ToJToken( )
@@ -139,29 +128,18 @@ namespace GeneXus.Utils
 		public bool FromJSonString( string json, object messages )
 		{
 			Clear();
-			try
-			{
-				FromJToken(JToken.Parse(json));
-				return true;
-			}
-			catch ( Newtonsoft.Json.JsonException )
-			{
-				return false;
-			}
+			return GxValues.FromJSonString(this, json);
 		}
 
 		public string ToXml( bool includeHeader, bool includeState, string name, string nameSpace )
 		{
-			XElement element = new XElement(XName.Get(name, nameSpace ?? ""));
-			ToXElement(element);
-			return element.ToString(SaveOptions.DisableFormatting);
+			return GxValues.ToXml(this, name, nameSpace);
 		}
 
 		public void FromXml( string xml, object messages, string name, string nameSpace )
 		{
 			Clear();
-			if ( !string.IsNullOrWhiteSpace(xml) )
-				FromXElement(XElement.Parse(xml));
+			GxValues.FromXml(this, xml);
 		}
 
 		public JToken ToJToken( )
@@ -198,6 +176,33 @@ namespace GeneXus.Utils
 	/// <summary>Converts one member's value to and from its JSON and XML form.</summary>
 	static class GxValues
 	{
+		/// <summary>Reads the JSON text into the value; false when it is not valid for it.</summary>
+		public static bool FromJSonString( IGxSerializable value, string json )
+		{
+			try
+			{
+				value.FromJToken(JToken.Parse(json));
+				return true;
+			}
+			catch ( Newtonsoft.Json.JsonException )
+			{
+				return false;
+			}
+		}
+
+		public static string ToXml( IGxSerializable value, string name, string nameSpace )
+		{
+			XElement element = new XElement(XName.Get(name, nameSpace ?? ""));
+			value.ToXElement(element);
+			return element.ToString(SaveOptions.DisableFormatting);
+		}
+
+		public static void FromXml( IGxSerializable value, string xml )
+		{
+			if ( !string.IsNullOrWhiteSpace(xml) )
+				value.FromXElement(XElement.Parse(xml));
+		}
+
 		public static JToken ToJToken( object value )
 		{
 			IGxSerializable s = value as IGxSerializable;
