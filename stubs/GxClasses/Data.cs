@@ -86,8 +86,6 @@ namespace GeneXus.Data.NTier
 	public enum GxErrorMask
 	{
 		GX_NOMASK = 0,
-		GX_MASKNOTFOUND = 1,
-		GX_MASKDUPKEY = 2,
 		GX_MASKLOOPLOCK = 4,
 	}
 
@@ -102,7 +100,6 @@ namespace GeneXus.Data.NTier
 		string getLongVarchar( int column );
 		long getLong( int column );
 		short getShort( int column );
-		int getInt( int column );
 		bool getBool( int column );
 		decimal getDecimal( int column );
 		DateTime getGXDate( int column );
@@ -325,7 +322,6 @@ namespace GeneXus.Data.NTier.ADO
 		public string getLongVarchar( int column ) { return getVarchar(column); }
 		public long getLong( int column ) { return Convert.ToInt64(Value(column) ?? 0); }
 		public short getShort( int column ) { return Convert.ToInt16(Value(column) ?? 0); }
-		public int getInt( int column ) { return Convert.ToInt32(Value(column) ?? 0); }
 		public bool getBool( int column ) { return Convert.ToBoolean(Value(column) ?? false); }
 		public decimal getDecimal( int column ) { return Convert.ToDecimal(Value(column) ?? 0m); }
 		public DateTime getGXDate( int column ) { return ((DateTime?)Value(column) ?? DateTime.MinValue).Date; }
