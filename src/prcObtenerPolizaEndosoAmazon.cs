@@ -153,13 +153,21 @@ namespace GeneXus.Programs {
                AV19url_poliza = StringUtil.Format( AV19url_poliza, AV9PolizaNumero, StringUtil.LTrimStr( (decimal)(AV20PolizaVersion), 4, 0), AV22token, "", "", "", "", "", "");
                if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV19url_poliza)) )
                {
-                  // WebClient.DownloadData throws on an HTTP failure, and nothing here catches it,
-                  // so the exception reaches the caller.
+                  // A network or HTTP error (SOF does not hold the version) leaves the result
+                  // empty, so the caller tells the user the endorsement was not found; the error
+                  // is logged.
                   System.Net.WebClient req = new System.Net.WebClient();
-                  Byte[] data = req.DownloadData(AV19url_poliza);
-                  String base64 = System.Convert.ToBase64String(data, 0, data.Length);
-                  AV15base64 = base64;
-                  new logtxt(context ).execute( AV25Pgmname, StringUtil.Format( "PÓLIZA ENDOSO %1-%2 OBTENIDA DESDE SOF", AV9PolizaNumero, StringUtil.LTrimStr( (decimal)(AV16PolizaEndosoNumeros), 4, 0), "", "", "", "", "", "", ""));
+                  try
+                  {
+                     Byte[] data = req.DownloadData(AV19url_poliza);
+                     String base64 = System.Convert.ToBase64String(data, 0, data.Length);
+                     AV15base64 = base64;
+                     new logtxt(context ).execute( AV25Pgmname, StringUtil.Format( "PÓLIZA ENDOSO %1-%2 OBTENIDA DESDE SOF", AV9PolizaNumero, StringUtil.LTrimStr( (decimal)(AV16PolizaEndosoNumeros), 4, 0), "", "", "", "", "", "", ""));
+                  }
+                  catch ( System.Net.WebException e )
+                  {
+                     new logtxt(context ).execute( AV25Pgmname, e.Message);
+                  }
                }
                else
                {
@@ -187,10 +195,17 @@ namespace GeneXus.Programs {
             if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV19url_poliza)) )
             {
                System.Net.WebClient req = new System.Net.WebClient();
-               Byte[] data = req.DownloadData(AV19url_poliza);
-               String base64 = System.Convert.ToBase64String(data, 0, data.Length);
-               AV15base64 = base64;
-               new logtxt(context ).execute( AV25Pgmname, StringUtil.Format( "PÓLIZA %1 OBTENIDA DESDE SOF", AV9PolizaNumero, "", "", "", "", "", "", "", ""));
+               try
+               {
+                  Byte[] data = req.DownloadData(AV19url_poliza);
+                  String base64 = System.Convert.ToBase64String(data, 0, data.Length);
+                  AV15base64 = base64;
+                  new logtxt(context ).execute( AV25Pgmname, StringUtil.Format( "PÓLIZA %1 OBTENIDA DESDE SOF", AV9PolizaNumero, "", "", "", "", "", "", "", ""));
+               }
+               catch ( System.Net.WebException e )
+               {
+                  new logtxt(context ).execute( AV25Pgmname, e.Message);
+               }
             }
             else
             {

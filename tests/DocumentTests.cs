@@ -37,6 +37,11 @@ namespace Tests
 			b.Click("NDPOLIZANUMERO_0002_Event");
 			Assert.Null(Opened(b));
 			Assert.Contains("Póliza no encontrada", b.Text);
+			System.IO.File.Delete(System.IO.Path.Combine(Files.Services, "storage/polizas/11111111-1/ENDOSO_7601_2.pdf"));
+			b.Click("NDPOLIZAENDOSONUMEROS_0001_Event");
+			Assert.Null(Opened(b));
+			Assert.Contains("Póliza endoso no encontrada", b.Text);
+			Assert.Contains("prcObtenerPolizaEndosoAmazon - The remote server returned an error: (404)", Files.ReadOrEmpty(Files.DayLog()));
 		}
 
 		[Fact]
