@@ -285,7 +285,6 @@ namespace GeneXus.Programs {
 			AV244cEstados = new GxSimpleCollection<string>();
 			AV6WWPContext = new SdtWWPContext(context);
 			AV51Session = context.GetSession();
-			AV119WebSession = context.GetSession();
 			AV32ColumnsSelectorXML = "";
 			GridRow = new GXWebRow();
 			AV53ManageFiltersXml = "";

@@ -39,10 +39,6 @@ namespace GeneXus.Programs
       protected int subGrid_fnc_Pagecount( )
       {
          GRID_nRecordCount = subGrid_fnc_Recordcount( );
-         if ( subGrid_fnc_Recordsperpage( ) <= 0 )
-         {
-            return (int)((GRID_nRecordCount > 0) ? 1 : 0) ;
-         }
          if ( ((int)((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( )))) == 0 )
          {
             return (int)(NumberUtil.Int( (long)((decimal)(GRID_nRecordCount)/ (decimal)(subGrid_fnc_Recordsperpage( )))));
