@@ -1,4 +1,5 @@
-// Namespaces that the generated code names in its usings and that hold nothing it calls.
+// Part of the stand-in for the runtime: the namespaces that the generated code names in its
+// usings and that hold nothing it calls.
 namespace GeneXus.Mail { class Namespace { } }
 namespace GeneXus.Reorg { class Namespace { } }
 namespace GeneXus.Resources { class Namespace { } }
