@@ -29,8 +29,8 @@ INSERT INTO PCParametro (PCParametroTipo, PCParametroAtributo, PCParametroValor)
 ('PRIMA', 'PRIMA_AVISO_P',  '30'),
 -- prcobtenerinfows: 'WS' is read under the type the caller passes (prcaccesstoken
 -- passes ws_access_token, prcrptplanpagond ws_rpt_ppnd); the request is a POST to
--- http(s)://host:port + baseurl + WS. The other attributes are read by a cursor
--- with no type parameter, so both types carry the same values.
+-- http(s)://host:port + baseurl + WS. The other attributes are read under the
+-- same type, so each type carries its own.
 ('ws_access_token', 'WS',        'accesstoken'),
 ('ws_access_token', 'host',      '127.0.0.1'),
 ('ws_access_token', 'port',      '18080'),

@@ -1,8 +1,8 @@
 /*
  * Builds the connection details for a web service from rows of a parameter table and returns them
  * as one structured object. A first cursor, filtered by the given parameter type, supplies only
- * the service name, taken from rows whose attribute is WS. A second, unfiltered cursor supplies
- * the host, base address, client id, user, password, secure flag and port. The initialize method
+ * the service name, taken from rows whose attribute is WS. A second cursor, filtered the same way,
+ * supplies the host, base address, client id, user, password, secure flag and port. The initialize method
  * must run before executePrivate, because it creates the one-element buffers and the data-store
  * provider that the cursors fill. The result is logged with the password blanked, and the password
  * is then put back for the caller.
@@ -153,8 +153,8 @@ namespace GeneXus.Programs {
          }
          pr_default.close(0);
          /* Using cursor P001M3 */
-         pr_default.execute(1);
-         // This cursor takes no parameter, so rows of every parameter type are scanned.
+         pr_default.execute(1, new Object[] {AV8PCParametroTipo});
+         // Only the rows of the requested parameter type are scanned.
          while ( (pr_default.getStatus(1) != 101) )
          {
             A33PCParametroTipo = P001M3_A33PCParametroTipo[0];

@@ -1,7 +1,7 @@
 /*
  * Cursors of prcobtenerinfows on PCParametro: P001M2 reads the rows of the given parameter type
- * (the service's WS row), P001M3 reads every row (the shared host, base URL, port, secure flag and
- * credentials). Both fill the buffers in the order Tipo, Atributo, Valor (each with its null flag)
+ * (the service's WS row), P001M3 reads the same rows (the service's host, base URL, port, secure
+ * flag and credentials). Both fill the buffers in the order Tipo, Atributo, Valor (each with its null flag)
  * and ID, the order that prcobtenerinfows hands them over.
  */
 using System;
@@ -33,10 +33,11 @@ namespace GeneXus.Programs
 				} ;
 				Object[] prmP001M3 ;
 				prmP001M3 = new Object[] {
+				new Object[] {"@AV8PCParametroTipo",SqlDbType.VarChar,400,0}
 				} ;
 				def = new CursorDef[] {
 					new CursorDef("P001M2", "SELECT [PCParametroTipo], [PCParametroAtributo], [PCParametroValor], [PCParametroID] FROM [PCParametro] WHERE [PCParametroTipo] = @AV8PCParametroTipo ORDER BY [PCParametroID] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001M2,100, GxCacheFrequency.OFF ,false,false )
-					,new CursorDef("P001M3", "SELECT [PCParametroTipo], [PCParametroAtributo], [PCParametroValor], [PCParametroID] FROM [PCParametro] ORDER BY [PCParametroID] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001M3,100, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P001M3", "SELECT [PCParametroTipo], [PCParametroAtributo], [PCParametroValor], [PCParametroID] FROM [PCParametro] WHERE [PCParametroTipo] = @AV8PCParametroTipo ORDER BY [PCParametroID] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001M3,100, GxCacheFrequency.OFF ,false,false )
 				};
 			}
 		}
@@ -67,6 +68,7 @@ namespace GeneXus.Programs
 			switch ( cursor )
 			{
 					case 0 :
+					case 1 :
 						stmt.SetParameter(1, (String)parms[0]);
 						return;
 			}

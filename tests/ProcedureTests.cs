@@ -37,7 +37,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void InfoWsCombinesTheServicePathWithTheSharedConnectionRows( )
+		public void InfoWsReadsTheServicePathAndConnectionRowsOfTheRequestedType( )
 		{
 			Db.Exec("DELETE FROM PCParametro WHERE PCParametroTipo IN ('TESTWS', 'TESTOTRO')");
 			try
@@ -45,6 +45,7 @@ namespace Tests
 				Db.SetParameter("TESTWS", "WS", "servicio/uno");
 				Db.SetParameter("TESTOTRO", "WS", "servicio/otro");
 				Db.SetParameter("TESTWS", "host", "h.test");
+				Db.SetParameter("TESTOTRO", "host", "otro.test");
 				Db.SetParameter("TESTWS", "baseurl", "/base/");
 				Db.SetParameter("TESTWS", "port", "8443");
 				Db.SetParameter("TESTWS", "secure", "1");
