@@ -119,9 +119,9 @@ namespace GeneXus.Programs
 				// of timestamp, program name and input, each trimmed; dfwnext ends the line and
 				// dfwclose closes the file.
 				AV8i = (short)(context.FileIOInstance.dfwopen( "logs/" + StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Day( Gx_date)), 10, 0)) + "-" + StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Month( Gx_date)), 10, 0)) + "-" + StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Year( Gx_date)), 10, 0)) + "-log.txt", "", "", 1, ""));
-				// The timestamp is day-month-year with a 12-hour clock and six fractional-second
+				// The timestamp is day-month-year with a 24-hour clock and six fractional-second
 				// digits.
-				AV19fechahora = DateTime.Now.ToString( "dd-MM-yyyy hh:mm:ss:ffffff");
+				AV19fechahora = DateTime.Now.ToString( "dd-MM-yyyy HH:mm:ss:ffffff");
 				AV8i = (short)(context.FileIOInstance.dfwptxt( StringUtil.Trim( AV19fechahora) + " - " + StringUtil.Trim( AV11Programname) + " - " + StringUtil.Trim( AV10Input), 0));
 				AV8i = (short)(context.FileIOInstance.dfwnext());
 				AV8i = (short)(context.FileIOInstance.dfwclose());
