@@ -168,6 +168,10 @@ namespace GeneXus.Programs {
                   {
                      new logtxt(context ).execute( AV25Pgmname, e.Message);
                   }
+                  finally
+                  {
+                     req.Dispose();
+                  }
                }
                else
                {
@@ -205,6 +209,10 @@ namespace GeneXus.Programs {
                catch ( System.Net.WebException e )
                {
                   new logtxt(context ).execute( AV25Pgmname, e.Message);
+               }
+               finally
+               {
+                  req.Dispose();
                }
             }
             else

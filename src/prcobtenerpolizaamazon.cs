@@ -126,6 +126,10 @@ namespace GeneXus.Programs {
             {
                new logtxt(context ).execute(  AV24Pgmname, e.Message) ;
             }
+            finally
+            {
+               client.Dispose();
+            }
          }
          else
          {
