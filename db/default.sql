@@ -2,7 +2,7 @@
 -- Load into an already created and selected database: mariadb dbname < db/default.sql
 --
 -- PCPolizaND: the 34 columns read by cursor H002I2 of the syleto web component,
--- in the order of its H002I2_ buffers (src/syleto.10.cs):
+-- in the order of its H002I2_ buffers (src/syleto.InitializeAndCleanup.cs):
 --   1 NDPolizaReaseguroFacultativo   2 NDPolizaParticipacionDes       3 NDDeudorId
 --   4 NDPreguntaFacturarA            5 NDPlanPagoDocumentado          6 NDMonedaPlanPagoDescripcion
 --   7 NDFormaPagoPlanCodigo          8 NDCorredorId                   9 NDPlanPagoTasaInteres

@@ -1,7 +1,7 @@
 /*
  * Keeps a value of the signed-in user under a key (e.g. a grid's columns selector or its saved
- * filters). The data-store helpers (1051.cs) declare no cursors: the value is kept in the user's
- * session, under the key.
+ * filters). The data-store helpers (saveuserkeyvalue__default.cs) declare no cursors: the value
+ * is kept in the user's session, under the key.
  */
 using System;
 using GeneXus.Application;
