@@ -118,7 +118,7 @@ namespace GeneXus.Programs
 		public override void initialize( )
 		{
 			AV10fileLog = "";
-			AV8ahora = (DateTime)(DateTime.MinValue);
+			AV8ahora = DateTime.MinValue;
 			AV13msg1 = "";
 			context.Gx_err = 0;
 		}

@@ -243,8 +243,8 @@ namespace GeneXus.Programs
          P00383_A35PCParametroValor = new String[] {""} ;
          P00383_n35PCParametroValor = new bool[] {false} ;
          P00383_A32PCParametroID = new long[1] ;
-         AV10hoy = (DateTime)(DateTime.MinValue);
-         AV14DateTime = (DateTime)(DateTime.MinValue);
+         AV10hoy = DateTime.MinValue;
+         AV14DateTime = DateTime.MinValue;
          // The first inner array feeds cursor 0 (P00382) and the second cursor 1 (P00383); the
          // order inside each must match the buf indexes used in getResults.
          this.pr_default = new DataStoreProvider(context, new prcobtenerestadoprima__default(),

@@ -118,8 +118,7 @@ namespace GeneXus.Programs {
             {
                byte[] bytes = client.DownloadData(AV18url_poliza);
                // Encodes the whole byte array; for example, the bytes 1, 2, 3 become "AQID".
-               string base64String = Convert.ToBase64String(bytes, 0, bytes.Length);
-               AV15base64 = base64String;
+               AV15base64 = Convert.ToBase64String(bytes, 0, bytes.Length);
                new logtxt(context ).execute(  AV24Pgmname, StringUtil.Format( "PÓLIZA %1 OBTENIDA DESDE SOF", AV9PolizaNumero, "", "", "", "", "", "", "", "")) ;
             }
             catch ( WebException e )

@@ -21,7 +21,7 @@ namespace GeneXus.Programs {
       /// </summary>
       public prcobtenerpolizaendosoamazon( )
       {
-         context = (IGxContext)(new GxContext( ));
+         context = new GxContext( );
          GeneXus.Data.NTier.DataStoreUtil.LoadDataStores( context);
          IsMain = true ;
          context.SetDefaultTheme("WorkWithPlusTheme");
@@ -160,8 +160,7 @@ namespace GeneXus.Programs {
                   try
                   {
                      Byte[] data = req.DownloadData(AV19url_poliza);
-                     String base64 = System.Convert.ToBase64String(data, 0, data.Length);
-                     AV15base64 = base64;
+                     AV15base64 = System.Convert.ToBase64String(data, 0, data.Length);
                      new logtxt(context ).execute( AV25Pgmname, StringUtil.Format( "PÓLIZA ENDOSO %1-%2 OBTENIDA DESDE SOF", AV9PolizaNumero, StringUtil.LTrimStr( (decimal)(AV16PolizaEndosoNumeros), 4, 0), "", "", "", "", "", "", ""));
                   }
                   catch ( System.Net.WebException e )
@@ -202,8 +201,7 @@ namespace GeneXus.Programs {
                try
                {
                   Byte[] data = req.DownloadData(AV19url_poliza);
-                  String base64 = System.Convert.ToBase64String(data, 0, data.Length);
-                  AV15base64 = base64;
+                  AV15base64 = System.Convert.ToBase64String(data, 0, data.Length);
                   new logtxt(context ).execute( AV25Pgmname, StringUtil.Format( "PÓLIZA %1 OBTENIDA DESDE SOF", AV9PolizaNumero, "", "", "", "", "", "", "", ""));
                }
                catch ( System.Net.WebException e )

@@ -98,12 +98,12 @@ namespace GeneXus.Programs
 			GXt_SdtSDTInfoWS1 = AV13SDTInfoWS;
 			new prcobtenerinfows(context ).execute(  "ws_rpt_ppnd", out  GXt_SdtSDTInfoWS1) ;
 			AV13SDTInfoWS = GXt_SdtSDTInfoWS1;
-			// The client takes host, port, base URL and the secure flag from the fetched settings,
-			// narrowing port and secure to int, before any request is built.
+			// The client takes host, port, base URL and the secure flag from the fetched settings
+			// before any request is built.
 			AV8httpclient.Host = AV13SDTInfoWS.gxTpr_Host;
-			AV8httpclient.Port = (int)(AV13SDTInfoWS.gxTpr_Port);
+			AV8httpclient.Port = AV13SDTInfoWS.gxTpr_Port;
 			AV8httpclient.BaseURL = AV13SDTInfoWS.gxTpr_Baseurl;
-			AV8httpclient.Secure = (int)(AV13SDTInfoWS.gxTpr_Secure);
+			AV8httpclient.Secure = AV13SDTInfoWS.gxTpr_Secure;
 			GXt_SdtAccessTokenSDT2 = AV9AccessTokenSDT;
 			new prcaccesstoken(context ).execute(  AV13SDTInfoWS.gxTpr_Username, AV13SDTInfoWS.gxTpr_Password, out  GXt_SdtAccessTokenSDT2) ;
 			AV9AccessTokenSDT = GXt_SdtAccessTokenSDT2;

@@ -66,18 +66,18 @@ namespace GeneXus.Programs {
          gxgrGrid_refresh(subGrid_Rows, AV17DynamicFiltersSelector1, AV18DynamicFiltersOperator1, AV121NDPolizaNumero1, AV122NDPolizaEndosoNumeros1, AV193NDContratanteCodIdentificador1, AV223NDContratanteNombreCompleto1, AV189NDPlanPagoVigenciaDesde1, AV190NDPlanPagoVigenciaDesde_To1, AV191NDPlanPagoVigenciaHasta1, AV192NDPlanPagoVigenciaHasta_To1, AV21DynamicFiltersSelector2, AV22DynamicFiltersOperator2, AV124NDPolizaNumero2, AV125NDPolizaEndosoNumeros2, AV202NDContratanteCodIdentificador2, AV224NDContratanteNombreCompleto2, AV198NDPlanPagoVigenciaDesde2, AV199NDPlanPagoVigenciaDesde_To2, AV200NDPlanPagoVigenciaHasta2, AV201NDPlanPagoVigenciaHasta_To2, AV25DynamicFiltersSelector3, AV26DynamicFiltersOperator3, AV127NDPolizaNumero3, AV128NDPolizaEndosoNumeros3, AV211NDContratanteCodIdentificador3, AV225NDContratanteNombreCompleto3, AV207NDPlanPagoVigenciaDesde3, AV208NDPlanPagoVigenciaDesde_To3, AV209NDPlanPagoVigenciaHasta3, AV210NDPlanPagoVigenciaHasta_To3, AV52ManageFiltersExecutionStep, AV20DynamicFiltersEnabled2, AV24DynamicFiltersEnabled3, AV44ColumnsSelector, AV130TFNDPlanPagoFolio, AV131TFNDPlanPagoFolio_Sel, AV75TFNDPolizaNumero, AV76TFNDPolizaNumero_Sel, AV79TFNDPolizaEndosoNumeros, AV218TFNDPolizaEndosoNumeros_To, AV228TFNDPlanPagoFechaEmision, AV229TFNDPlanPagoFechaEmision_To, AV162TFNDPlanPagoMontoFinal, AV163TFNDPlanPagoMontoFinal_To, AV170TFNDPlanPagoVigenciaDesde, AV171TFNDPlanPagoVigenciaDesde_To, AV176TFNDPlanPagoVigenciaHasta, AV177TFNDPlanPagoVigenciaHasta_To, AV182TFNDContratanteCodIdentificador, AV183TFNDContratanteCodIdentificador_Sel, AV87TFNDContratanteNombreCompleto, AV88TFNDContratanteNombreCompleto_Sel, AV220TFNDPlanPagoMontoCLP, AV221TFNDPlanPagoMontoCLP_To, AV246TFNDPolizaParticipacion, AV247TFNDPolizaParticipacion_Sel, AV250TFNDPolizaParticipacionDes, AV251TFNDPolizaParticipacionDes_Sel, AV254TFNDPolizaReaseguroFacultativo_Sel, AV314Pgmname, AV14OrderedBy, AV15OrderedDsc, AV11GridState, AV29DynamicFiltersIgnoreFirst, AV28DynamicFiltersRemoving, Gx_date, AV241Select_NDPlanPagoId, sPrefix) ;
          context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV11GridState", AV11GridState);
          /* Send data. */
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersselector2).CurrentValue = StringUtil.RTrim( AV21DynamicFiltersSelector2);
-         AssignProp(sPrefix, false, cmbavDynamicfiltersselector2_Internalname, "Values", (String)(cmbavDynamicfiltersselector2.ToJavascriptSource()), true);
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersoperator2).CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV22DynamicFiltersOperator2), 4, 0));
-         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator2_Internalname, "Values", (String)(cmbavDynamicfiltersoperator2.ToJavascriptSource()), true);
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersselector3).CurrentValue = StringUtil.RTrim( AV25DynamicFiltersSelector3);
-         AssignProp(sPrefix, false, cmbavDynamicfiltersselector3_Internalname, "Values", (String)(cmbavDynamicfiltersselector3.ToJavascriptSource()), true);
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersoperator3).CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV26DynamicFiltersOperator3), 4, 0));
-         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator3_Internalname, "Values", (String)(cmbavDynamicfiltersoperator3.ToJavascriptSource()), true);
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersselector1).CurrentValue = StringUtil.RTrim( AV17DynamicFiltersSelector1);
-         AssignProp(sPrefix, false, cmbavDynamicfiltersselector1_Internalname, "Values", (String)(cmbavDynamicfiltersselector1.ToJavascriptSource()), true);
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersoperator1).CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV18DynamicFiltersOperator1), 4, 0));
-         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator1_Internalname, "Values", (String)(cmbavDynamicfiltersoperator1.ToJavascriptSource()), true);
+         cmbavDynamicfiltersselector2.CurrentValue = StringUtil.RTrim( AV21DynamicFiltersSelector2);
+         AssignProp(sPrefix, false, cmbavDynamicfiltersselector2_Internalname, "Values", cmbavDynamicfiltersselector2.ToJavascriptSource(), true);
+         cmbavDynamicfiltersoperator2.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV22DynamicFiltersOperator2), 4, 0));
+         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator2_Internalname, "Values", cmbavDynamicfiltersoperator2.ToJavascriptSource(), true);
+         cmbavDynamicfiltersselector3.CurrentValue = StringUtil.RTrim( AV25DynamicFiltersSelector3);
+         AssignProp(sPrefix, false, cmbavDynamicfiltersselector3_Internalname, "Values", cmbavDynamicfiltersselector3.ToJavascriptSource(), true);
+         cmbavDynamicfiltersoperator3.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV26DynamicFiltersOperator3), 4, 0));
+         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator3_Internalname, "Values", cmbavDynamicfiltersoperator3.ToJavascriptSource(), true);
+         cmbavDynamicfiltersselector1.CurrentValue = StringUtil.RTrim( AV17DynamicFiltersSelector1);
+         AssignProp(sPrefix, false, cmbavDynamicfiltersselector1_Internalname, "Values", cmbavDynamicfiltersselector1.ToJavascriptSource(), true);
+         cmbavDynamicfiltersoperator1.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV18DynamicFiltersOperator1), 4, 0));
+         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator1_Internalname, "Values", cmbavDynamicfiltersoperator1.ToJavascriptSource(), true);
          context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV44ColumnsSelector", AV44ColumnsSelector);
          context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV56ManageFiltersData", AV56ManageFiltersData);
       }
@@ -94,8 +94,8 @@ namespace GeneXus.Programs {
             if (true) return;
          }
          /* Send data. */
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersoperator1).CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV18DynamicFiltersOperator1), 4, 0));
-         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator1_Internalname, "Values", (String)(cmbavDynamicfiltersoperator1.ToJavascriptSource()), true);
+         cmbavDynamicfiltersoperator1.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV18DynamicFiltersOperator1), 4, 0));
+         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator1_Internalname, "Values", cmbavDynamicfiltersoperator1.ToJavascriptSource(), true);
       }
 
       protected void E222I2( )
@@ -129,14 +129,14 @@ namespace GeneXus.Programs {
             gxgrGrid_refresh(subGrid_Rows, AV17DynamicFiltersSelector1, AV18DynamicFiltersOperator1, AV121NDPolizaNumero1, AV122NDPolizaEndosoNumeros1, AV193NDContratanteCodIdentificador1, AV223NDContratanteNombreCompleto1, AV189NDPlanPagoVigenciaDesde1, AV190NDPlanPagoVigenciaDesde_To1, AV191NDPlanPagoVigenciaHasta1, AV192NDPlanPagoVigenciaHasta_To1, AV21DynamicFiltersSelector2, AV22DynamicFiltersOperator2, AV124NDPolizaNumero2, AV125NDPolizaEndosoNumeros2, AV202NDContratanteCodIdentificador2, AV224NDContratanteNombreCompleto2, AV198NDPlanPagoVigenciaDesde2, AV199NDPlanPagoVigenciaDesde_To2, AV200NDPlanPagoVigenciaHasta2, AV201NDPlanPagoVigenciaHasta_To2, AV25DynamicFiltersSelector3, AV26DynamicFiltersOperator3, AV127NDPolizaNumero3, AV128NDPolizaEndosoNumeros3, AV211NDContratanteCodIdentificador3, AV225NDContratanteNombreCompleto3, AV207NDPlanPagoVigenciaDesde3, AV208NDPlanPagoVigenciaDesde_To3, AV209NDPlanPagoVigenciaHasta3, AV210NDPlanPagoVigenciaHasta_To3, AV52ManageFiltersExecutionStep, AV20DynamicFiltersEnabled2, AV24DynamicFiltersEnabled3, AV44ColumnsSelector, AV130TFNDPlanPagoFolio, AV131TFNDPlanPagoFolio_Sel, AV75TFNDPolizaNumero, AV76TFNDPolizaNumero_Sel, AV79TFNDPolizaEndosoNumeros, AV218TFNDPolizaEndosoNumeros_To, AV228TFNDPlanPagoFechaEmision, AV229TFNDPlanPagoFechaEmision_To, AV162TFNDPlanPagoMontoFinal, AV163TFNDPlanPagoMontoFinal_To, AV170TFNDPlanPagoVigenciaDesde, AV171TFNDPlanPagoVigenciaDesde_To, AV176TFNDPlanPagoVigenciaHasta, AV177TFNDPlanPagoVigenciaHasta_To, AV182TFNDContratanteCodIdentificador, AV183TFNDContratanteCodIdentificador_Sel, AV87TFNDContratanteNombreCompleto, AV88TFNDContratanteNombreCompleto_Sel, AV220TFNDPlanPagoMontoCLP, AV221TFNDPlanPagoMontoCLP_To, AV246TFNDPolizaParticipacion, AV247TFNDPolizaParticipacion_Sel, AV250TFNDPolizaParticipacionDes, AV251TFNDPolizaParticipacionDes_Sel, AV254TFNDPolizaReaseguroFacultativo_Sel, AV314Pgmname, AV14OrderedBy, AV15OrderedDsc, AV11GridState, AV29DynamicFiltersIgnoreFirst, AV28DynamicFiltersRemoving, Gx_date, AV241Select_NDPlanPagoId, sPrefix) ;
          }
          /* Operator: Send data. */
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersoperator1).CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV18DynamicFiltersOperator1), 4, 0));
-         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator1_Internalname, "Values", (String)(cmbavDynamicfiltersoperator1.ToJavascriptSource()), true);
+         cmbavDynamicfiltersoperator1.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV18DynamicFiltersOperator1), 4, 0));
+         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator1_Internalname, "Values", cmbavDynamicfiltersoperator1.ToJavascriptSource(), true);
          /* Operator: Send data. */
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersoperator2).CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV22DynamicFiltersOperator2), 4, 0));
-         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator2_Internalname, "Values", (String)(cmbavDynamicfiltersoperator2.ToJavascriptSource()), true);
+         cmbavDynamicfiltersoperator2.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV22DynamicFiltersOperator2), 4, 0));
+         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator2_Internalname, "Values", cmbavDynamicfiltersoperator2.ToJavascriptSource(), true);
          /* Operator: Send data. */
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersoperator3).CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV26DynamicFiltersOperator3), 4, 0));
-         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator3_Internalname, "Values", (String)(cmbavDynamicfiltersoperator3.ToJavascriptSource()), true);
+         cmbavDynamicfiltersoperator3.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV26DynamicFiltersOperator3), 4, 0));
+         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator3_Internalname, "Values", cmbavDynamicfiltersoperator3.ToJavascriptSource(), true);
          context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV44ColumnsSelector", AV44ColumnsSelector);
          context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV56ManageFiltersData", AV56ManageFiltersData);
          context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV11GridState", AV11GridState);
@@ -155,14 +155,14 @@ namespace GeneXus.Programs {
          AssignProp(sPrefix, false, imgRemovedynamicfilters2_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(imgRemovedynamicfilters2_Visible), 5, 0), true);
          gxgrGrid_refresh(subGrid_Rows, AV17DynamicFiltersSelector1, AV18DynamicFiltersOperator1, AV121NDPolizaNumero1, AV122NDPolizaEndosoNumeros1, AV193NDContratanteCodIdentificador1, AV223NDContratanteNombreCompleto1, AV189NDPlanPagoVigenciaDesde1, AV190NDPlanPagoVigenciaDesde_To1, AV191NDPlanPagoVigenciaHasta1, AV192NDPlanPagoVigenciaHasta_To1, AV21DynamicFiltersSelector2, AV22DynamicFiltersOperator2, AV124NDPolizaNumero2, AV125NDPolizaEndosoNumeros2, AV202NDContratanteCodIdentificador2, AV224NDContratanteNombreCompleto2, AV198NDPlanPagoVigenciaDesde2, AV199NDPlanPagoVigenciaDesde_To2, AV200NDPlanPagoVigenciaHasta2, AV201NDPlanPagoVigenciaHasta_To2, AV25DynamicFiltersSelector3, AV26DynamicFiltersOperator3, AV127NDPolizaNumero3, AV128NDPolizaEndosoNumeros3, AV211NDContratanteCodIdentificador3, AV225NDContratanteNombreCompleto3, AV207NDPlanPagoVigenciaDesde3, AV208NDPlanPagoVigenciaDesde_To3, AV209NDPlanPagoVigenciaHasta3, AV210NDPlanPagoVigenciaHasta_To3, AV52ManageFiltersExecutionStep, AV20DynamicFiltersEnabled2, AV24DynamicFiltersEnabled3, AV44ColumnsSelector, AV130TFNDPlanPagoFolio, AV131TFNDPlanPagoFolio_Sel, AV75TFNDPolizaNumero, AV76TFNDPolizaNumero_Sel, AV79TFNDPolizaEndosoNumeros, AV218TFNDPolizaEndosoNumeros_To, AV228TFNDPlanPagoFechaEmision, AV229TFNDPlanPagoFechaEmision_To, AV162TFNDPlanPagoMontoFinal, AV163TFNDPlanPagoMontoFinal_To, AV170TFNDPlanPagoVigenciaDesde, AV171TFNDPlanPagoVigenciaDesde_To, AV176TFNDPlanPagoVigenciaHasta, AV177TFNDPlanPagoVigenciaHasta_To, AV182TFNDContratanteCodIdentificador, AV183TFNDContratanteCodIdentificador_Sel, AV87TFNDContratanteNombreCompleto, AV88TFNDContratanteNombreCompleto_Sel, AV220TFNDPlanPagoMontoCLP, AV221TFNDPlanPagoMontoCLP_To, AV246TFNDPolizaParticipacion, AV247TFNDPolizaParticipacion_Sel, AV250TFNDPolizaParticipacionDes, AV251TFNDPolizaParticipacionDes_Sel, AV254TFNDPolizaReaseguroFacultativo_Sel, AV314Pgmname, AV14OrderedBy, AV15OrderedDsc, AV11GridState, AV29DynamicFiltersIgnoreFirst, AV28DynamicFiltersRemoving, Gx_date, AV241Select_NDPlanPagoId, sPrefix) ;
          /* Operator: Send data. */
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersoperator1).CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV18DynamicFiltersOperator1), 4, 0));
-         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator1_Internalname, "Values", (String)(cmbavDynamicfiltersoperator1.ToJavascriptSource()), true);
+         cmbavDynamicfiltersoperator1.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV18DynamicFiltersOperator1), 4, 0));
+         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator1_Internalname, "Values", cmbavDynamicfiltersoperator1.ToJavascriptSource(), true);
          /* Operator: Send data. */
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersoperator2).CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV22DynamicFiltersOperator2), 4, 0));
-         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator2_Internalname, "Values", (String)(cmbavDynamicfiltersoperator2.ToJavascriptSource()), true);
+         cmbavDynamicfiltersoperator2.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV22DynamicFiltersOperator2), 4, 0));
+         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator2_Internalname, "Values", cmbavDynamicfiltersoperator2.ToJavascriptSource(), true);
          /* Operator: Send data. */
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersoperator3).CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV26DynamicFiltersOperator3), 4, 0));
-         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator3_Internalname, "Values", (String)(cmbavDynamicfiltersoperator3.ToJavascriptSource()), true);
+         cmbavDynamicfiltersoperator3.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV26DynamicFiltersOperator3), 4, 0));
+         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator3_Internalname, "Values", cmbavDynamicfiltersoperator3.ToJavascriptSource(), true);
          context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV44ColumnsSelector", AV44ColumnsSelector);
          context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV56ManageFiltersData", AV56ManageFiltersData);
          context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV11GridState", AV11GridState);
@@ -200,23 +200,23 @@ namespace GeneXus.Programs {
          gxgrGrid_refresh(subGrid_Rows, AV17DynamicFiltersSelector1, AV18DynamicFiltersOperator1, AV121NDPolizaNumero1, AV122NDPolizaEndosoNumeros1, AV193NDContratanteCodIdentificador1, AV223NDContratanteNombreCompleto1, AV189NDPlanPagoVigenciaDesde1, AV190NDPlanPagoVigenciaDesde_To1, AV191NDPlanPagoVigenciaHasta1, AV192NDPlanPagoVigenciaHasta_To1, AV21DynamicFiltersSelector2, AV22DynamicFiltersOperator2, AV124NDPolizaNumero2, AV125NDPolizaEndosoNumeros2, AV202NDContratanteCodIdentificador2, AV224NDContratanteNombreCompleto2, AV198NDPlanPagoVigenciaDesde2, AV199NDPlanPagoVigenciaDesde_To2, AV200NDPlanPagoVigenciaHasta2, AV201NDPlanPagoVigenciaHasta_To2, AV25DynamicFiltersSelector3, AV26DynamicFiltersOperator3, AV127NDPolizaNumero3, AV128NDPolizaEndosoNumeros3, AV211NDContratanteCodIdentificador3, AV225NDContratanteNombreCompleto3, AV207NDPlanPagoVigenciaDesde3, AV208NDPlanPagoVigenciaDesde_To3, AV209NDPlanPagoVigenciaHasta3, AV210NDPlanPagoVigenciaHasta_To3, AV52ManageFiltersExecutionStep, AV20DynamicFiltersEnabled2, AV24DynamicFiltersEnabled3, AV44ColumnsSelector, AV130TFNDPlanPagoFolio, AV131TFNDPlanPagoFolio_Sel, AV75TFNDPolizaNumero, AV76TFNDPolizaNumero_Sel, AV79TFNDPolizaEndosoNumeros, AV218TFNDPolizaEndosoNumeros_To, AV228TFNDPlanPagoFechaEmision, AV229TFNDPlanPagoFechaEmision_To, AV162TFNDPlanPagoMontoFinal, AV163TFNDPlanPagoMontoFinal_To, AV170TFNDPlanPagoVigenciaDesde, AV171TFNDPlanPagoVigenciaDesde_To, AV176TFNDPlanPagoVigenciaHasta, AV177TFNDPlanPagoVigenciaHasta_To, AV182TFNDContratanteCodIdentificador, AV183TFNDContratanteCodIdentificador_Sel, AV87TFNDContratanteNombreCompleto, AV88TFNDContratanteNombreCompleto_Sel, AV220TFNDPlanPagoMontoCLP, AV221TFNDPlanPagoMontoCLP_To, AV246TFNDPolizaParticipacion, AV247TFNDPolizaParticipacion_Sel, AV250TFNDPolizaParticipacionDes, AV251TFNDPolizaParticipacionDes_Sel, AV254TFNDPolizaReaseguroFacultativo_Sel, AV314Pgmname, AV14OrderedBy, AV15OrderedDsc, AV11GridState, AV29DynamicFiltersIgnoreFirst, AV28DynamicFiltersRemoving, Gx_date, AV241Select_NDPlanPagoId, sPrefix) ;
          context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV11GridState", AV11GridState);
          /* Send data. */
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersselector2).CurrentValue = StringUtil.RTrim( AV21DynamicFiltersSelector2);
-         AssignProp(sPrefix, false, cmbavDynamicfiltersselector2_Internalname, "Values", (String)(cmbavDynamicfiltersselector2.ToJavascriptSource()), true);
+         cmbavDynamicfiltersselector2.CurrentValue = StringUtil.RTrim( AV21DynamicFiltersSelector2);
+         AssignProp(sPrefix, false, cmbavDynamicfiltersselector2_Internalname, "Values", cmbavDynamicfiltersselector2.ToJavascriptSource(), true);
          /* Operator: Send data. */
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersoperator2).CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV22DynamicFiltersOperator2), 4, 0));
-         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator2_Internalname, "Values", (String)(cmbavDynamicfiltersoperator2.ToJavascriptSource()), true);
+         cmbavDynamicfiltersoperator2.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV22DynamicFiltersOperator2), 4, 0));
+         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator2_Internalname, "Values", cmbavDynamicfiltersoperator2.ToJavascriptSource(), true);
          /* Send data. */
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersselector3).CurrentValue = StringUtil.RTrim( AV25DynamicFiltersSelector3);
-         AssignProp(sPrefix, false, cmbavDynamicfiltersselector3_Internalname, "Values", (String)(cmbavDynamicfiltersselector3.ToJavascriptSource()), true);
+         cmbavDynamicfiltersselector3.CurrentValue = StringUtil.RTrim( AV25DynamicFiltersSelector3);
+         AssignProp(sPrefix, false, cmbavDynamicfiltersselector3_Internalname, "Values", cmbavDynamicfiltersselector3.ToJavascriptSource(), true);
          /* Operator: Send data. */
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersoperator3).CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV26DynamicFiltersOperator3), 4, 0));
-         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator3_Internalname, "Values", (String)(cmbavDynamicfiltersoperator3.ToJavascriptSource()), true);
+         cmbavDynamicfiltersoperator3.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV26DynamicFiltersOperator3), 4, 0));
+         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator3_Internalname, "Values", cmbavDynamicfiltersoperator3.ToJavascriptSource(), true);
          /* Send data. */
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersselector1).CurrentValue = StringUtil.RTrim( AV17DynamicFiltersSelector1);
-         AssignProp(sPrefix, false, cmbavDynamicfiltersselector1_Internalname, "Values", (String)(cmbavDynamicfiltersselector1.ToJavascriptSource()), true);
+         cmbavDynamicfiltersselector1.CurrentValue = StringUtil.RTrim( AV17DynamicFiltersSelector1);
+         AssignProp(sPrefix, false, cmbavDynamicfiltersselector1_Internalname, "Values", cmbavDynamicfiltersselector1.ToJavascriptSource(), true);
          /* Operator: Send data. */
-         ((GeneXus.WebControls.GXWebListControl)cmbavDynamicfiltersoperator1).CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV18DynamicFiltersOperator1), 4, 0));
-         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator1_Internalname, "Values", (String)(cmbavDynamicfiltersoperator1.ToJavascriptSource()), true);
+         cmbavDynamicfiltersoperator1.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV18DynamicFiltersOperator1), 4, 0));
+         AssignProp(sPrefix, false, cmbavDynamicfiltersoperator1_Internalname, "Values", cmbavDynamicfiltersoperator1.ToJavascriptSource(), true);
          context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV44ColumnsSelector", AV44ColumnsSelector);
          context.httpAjaxContext.ajax_rsp_assign_sdt_attri(sPrefix, false, "AV56ManageFiltersData", AV56ManageFiltersData);
       }

@@ -38,35 +38,35 @@ namespace GeneXus.Programs {
             if (returnInSub) return;
          }
          cmbavDynamicfiltersoperator1.removeAllItems();
-         if ( StringUtil.StrCmp((String)AV17DynamicFiltersSelector1, "NDPOLIZANUMERO") == 0 )
+         if ( StringUtil.StrCmp(AV17DynamicFiltersSelector1, "NDPOLIZANUMERO") == 0 )
          {
             cmbavDynamicfiltersoperator1.addItem("0", "Comienza con", 0);
             cmbavDynamicfiltersoperator1.addItem("1", "Contiene", 0);
          }
-         else if ( StringUtil.StrCmp((String)AV17DynamicFiltersSelector1, "NDPOLIZAENDOSONUMEROS") == 0 )
+         else if ( StringUtil.StrCmp(AV17DynamicFiltersSelector1, "NDPOLIZAENDOSONUMEROS") == 0 )
          {
             cmbavDynamicfiltersoperator1.addItem("0", "=", 0);
             cmbavDynamicfiltersoperator1.addItem("1", "<", 0);
             cmbavDynamicfiltersoperator1.addItem("2", ">", 0);
          }
-         else if ( StringUtil.StrCmp((String)AV17DynamicFiltersSelector1, "NDCONTRATANTECODIDENTIFICADOR") == 0 )
+         else if ( StringUtil.StrCmp(AV17DynamicFiltersSelector1, "NDCONTRATANTECODIDENTIFICADOR") == 0 )
          {
             cmbavDynamicfiltersoperator1.addItem("0", "Contiene", 0);
             cmbavDynamicfiltersoperator1.addItem("1", "Comienza con", 0);
          }
-         else if ( StringUtil.StrCmp((String)AV17DynamicFiltersSelector1, "NDCONTRATANTENOMBRECOMPLETO") == 0 )
+         else if ( StringUtil.StrCmp(AV17DynamicFiltersSelector1, "NDCONTRATANTENOMBRECOMPLETO") == 0 )
          {
             cmbavDynamicfiltersoperator1.addItem("0", "Comienza con", 0);
             cmbavDynamicfiltersoperator1.addItem("1", "Contiene", 0);
          }
-         else if ( StringUtil.StrCmp((String)AV17DynamicFiltersSelector1, "NDPLANPAGOVIGENCIADESDE") == 0 )
+         else if ( StringUtil.StrCmp(AV17DynamicFiltersSelector1, "NDPLANPAGOVIGENCIADESDE") == 0 )
          {
             cmbavDynamicfiltersoperator1.addItem("0", "Período", 0);
             cmbavDynamicfiltersoperator1.addItem("1", "Pasado", 0);
             cmbavDynamicfiltersoperator1.addItem("2", "Hoy", 0);
             cmbavDynamicfiltersoperator1.addItem("3", "En el futuro", 0);
          }
-         else if ( StringUtil.StrCmp((String)AV17DynamicFiltersSelector1, "NDPLANPAGOVIGENCIAHASTA") == 0 )
+         else if ( StringUtil.StrCmp(AV17DynamicFiltersSelector1, "NDPLANPAGOVIGENCIAHASTA") == 0 )
          {
             cmbavDynamicfiltersoperator1.addItem("0", "Período", 0);
             cmbavDynamicfiltersoperator1.addItem("1", "Pasado", 0);
@@ -76,35 +76,35 @@ namespace GeneXus.Programs {
          if ( AV20DynamicFiltersEnabled2 )
          {
             cmbavDynamicfiltersoperator2.removeAllItems();
-            if ( StringUtil.StrCmp((String)AV21DynamicFiltersSelector2, "NDPOLIZANUMERO") == 0 )
+            if ( StringUtil.StrCmp(AV21DynamicFiltersSelector2, "NDPOLIZANUMERO") == 0 )
             {
                cmbavDynamicfiltersoperator2.addItem("0", "Comienza con", 0);
                cmbavDynamicfiltersoperator2.addItem("1", "Contiene", 0);
             }
-            else if ( StringUtil.StrCmp((String)AV21DynamicFiltersSelector2, "NDPOLIZAENDOSONUMEROS") == 0 )
+            else if ( StringUtil.StrCmp(AV21DynamicFiltersSelector2, "NDPOLIZAENDOSONUMEROS") == 0 )
             {
                cmbavDynamicfiltersoperator2.addItem("0", "=", 0);
                cmbavDynamicfiltersoperator2.addItem("1", "<", 0);
                cmbavDynamicfiltersoperator2.addItem("2", ">", 0);
             }
-            else if ( StringUtil.StrCmp((String)AV21DynamicFiltersSelector2, "NDCONTRATANTECODIDENTIFICADOR") == 0 )
+            else if ( StringUtil.StrCmp(AV21DynamicFiltersSelector2, "NDCONTRATANTECODIDENTIFICADOR") == 0 )
             {
                cmbavDynamicfiltersoperator2.addItem("0", "Contiene", 0);
                cmbavDynamicfiltersoperator2.addItem("1", "Comienza con", 0);
             }
-            else if ( StringUtil.StrCmp((String)AV21DynamicFiltersSelector2, "NDCONTRATANTENOMBRECOMPLETO") == 0 )
+            else if ( StringUtil.StrCmp(AV21DynamicFiltersSelector2, "NDCONTRATANTENOMBRECOMPLETO") == 0 )
             {
                cmbavDynamicfiltersoperator2.addItem("0", "Comienza con", 0);
                cmbavDynamicfiltersoperator2.addItem("1", "Contiene", 0);
             }
-            else if ( StringUtil.StrCmp((String)AV21DynamicFiltersSelector2, "NDPLANPAGOVIGENCIADESDE") == 0 )
+            else if ( StringUtil.StrCmp(AV21DynamicFiltersSelector2, "NDPLANPAGOVIGENCIADESDE") == 0 )
             {
                cmbavDynamicfiltersoperator2.addItem("0", "Período", 0);
                cmbavDynamicfiltersoperator2.addItem("1", "Pasado", 0);
                cmbavDynamicfiltersoperator2.addItem("2", "Hoy", 0);
                cmbavDynamicfiltersoperator2.addItem("3", "En el futuro", 0);
             }
-            else if ( StringUtil.StrCmp((String)AV21DynamicFiltersSelector2, "NDPLANPAGOVIGENCIAHASTA") == 0 )
+            else if ( StringUtil.StrCmp(AV21DynamicFiltersSelector2, "NDPLANPAGOVIGENCIAHASTA") == 0 )
             {
                cmbavDynamicfiltersoperator2.addItem("0", "Período", 0);
                cmbavDynamicfiltersoperator2.addItem("1", "Pasado", 0);
@@ -114,35 +114,35 @@ namespace GeneXus.Programs {
             if ( AV24DynamicFiltersEnabled3 )
             {
                cmbavDynamicfiltersoperator3.removeAllItems();
-               if ( StringUtil.StrCmp((String)AV25DynamicFiltersSelector3, "NDPOLIZANUMERO") == 0 )
+               if ( StringUtil.StrCmp(AV25DynamicFiltersSelector3, "NDPOLIZANUMERO") == 0 )
                {
                   cmbavDynamicfiltersoperator3.addItem("0", "Comienza con", 0);
                   cmbavDynamicfiltersoperator3.addItem("1", "Contiene", 0);
                }
-               else if ( StringUtil.StrCmp((String)AV25DynamicFiltersSelector3, "NDPOLIZAENDOSONUMEROS") == 0 )
+               else if ( StringUtil.StrCmp(AV25DynamicFiltersSelector3, "NDPOLIZAENDOSONUMEROS") == 0 )
                {
                   cmbavDynamicfiltersoperator3.addItem("0", "=", 0);
                   cmbavDynamicfiltersoperator3.addItem("1", "<", 0);
                   cmbavDynamicfiltersoperator3.addItem("2", ">", 0);
                }
-               else if ( StringUtil.StrCmp((String)AV25DynamicFiltersSelector3, "NDCONTRATANTECODIDENTIFICADOR") == 0 )
+               else if ( StringUtil.StrCmp(AV25DynamicFiltersSelector3, "NDCONTRATANTECODIDENTIFICADOR") == 0 )
                {
                   cmbavDynamicfiltersoperator3.addItem("0", "Contiene", 0);
                   cmbavDynamicfiltersoperator3.addItem("1", "Comienza con", 0);
                }
-               else if ( StringUtil.StrCmp((String)AV25DynamicFiltersSelector3, "NDCONTRATANTENOMBRECOMPLETO") == 0 )
+               else if ( StringUtil.StrCmp(AV25DynamicFiltersSelector3, "NDCONTRATANTENOMBRECOMPLETO") == 0 )
                {
                   cmbavDynamicfiltersoperator3.addItem("0", "Comienza con", 0);
                   cmbavDynamicfiltersoperator3.addItem("1", "Contiene", 0);
                }
-               else if ( StringUtil.StrCmp((String)AV25DynamicFiltersSelector3, "NDPLANPAGOVIGENCIADESDE") == 0 )
+               else if ( StringUtil.StrCmp(AV25DynamicFiltersSelector3, "NDPLANPAGOVIGENCIADESDE") == 0 )
                {
                   cmbavDynamicfiltersoperator3.addItem("0", "Período", 0);
                   cmbavDynamicfiltersoperator3.addItem("1", "Pasado", 0);
                   cmbavDynamicfiltersoperator3.addItem("2", "Hoy", 0);
                   cmbavDynamicfiltersoperator3.addItem("3", "En el futuro", 0);
                }
-               else if ( StringUtil.StrCmp((String)AV25DynamicFiltersSelector3, "NDPLANPAGOVIGENCIAHASTA") == 0 )
+               else if ( StringUtil.StrCmp(AV25DynamicFiltersSelector3, "NDPLANPAGOVIGENCIAHASTA") == 0 )
                {
                   cmbavDynamicfiltersoperator3.addItem("0", "Período", 0);
                   cmbavDynamicfiltersoperator3.addItem("1", "Pasado", 0);
@@ -191,7 +191,7 @@ namespace GeneXus.Programs {
          AssignProp(sPrefix, false, chkNDPolizaReaseguroFacultativo_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(chkNDPolizaReaseguroFacultativo.Visible), 5, 0), !bGXsfl_199_Refreshing);
          AV110GridCurrentPage = subGrid_fnc_Currentpage();
          AssignAttri(sPrefix, false, "AV110GridCurrentPage", StringUtil.LTrimStr( (decimal)(AV110GridCurrentPage), 10, 0));
-         AV111GridPageCount = (long)(subGrid_fnc_Pagecount());
+         AV111GridPageCount = subGrid_fnc_Pagecount();
          AssignAttri(sPrefix, false, "AV111GridPageCount", StringUtil.LTrimStr( (decimal)(AV111GridPageCount), 10, 0));
          edtNDPlanPagoFolio_Columnheaderclass = "WWColumn hidden-xs";
          AssignProp(sPrefix, false, edtNDPlanPagoFolio_Internalname, "Columnheaderclass", edtNDPlanPagoFolio_Columnheaderclass, !bGXsfl_199_Refreshing);
