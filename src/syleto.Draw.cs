@@ -157,10 +157,10 @@ namespace GeneXus.Programs
 			if ( wbgen )
 			{
 				GxWebStd.gx_table_start( context, tblTabledynamicfilters_Internalname, tblTabledynamicfilters_Internalname, "", "TableDynamicFilters", 0, "", "", 1, 2, "", "", "", 0);
-				/* Dynamic filter row 1: its controls are hidden inputs while the row is not shown. */
+				/* Dynamic filter row 1, always shown. */
 				bDynamicFilterRowVisible = true;
 				context.WriteHtmlText( "<tr id=\""+tblTablemergeddynamicfilters1_Internalname+"\""+(bDynamicFilterRowVisible ? "" : " hidden")+"><td>") ;
-				GxWebStd.gx_label_ctrl( context, lblDynamicfiltersprefix1_Internalname, ( 1 == 1 ) ? "Filtrar por" : "y", "DataFilterDescriptionPrefix");
+				GxWebStd.gx_label_ctrl( context, lblDynamicfiltersprefix1_Internalname, "Filtrar por", "DataFilterDescriptionPrefix");
 				GxWebStd.gx_combobox_ctrl1( context, cmbavDynamicfiltersselector1, cmbavDynamicfiltersselector1_Internalname, StringUtil.RTrim( AV17DynamicFiltersSelector1), (bDynamicFilterRowVisible ? 1 : 0), cmbavDynamicfiltersselector1.Enabled);
 				GxWebStd.gx_button_ctrl( context, cmbavDynamicfiltersselector1_Internalname+"_CHANGE", "Cambiar", "VDYNAMICFILTERSSELECTOR1.CONTROLVALUECHANGED", 1, (bDynamicFilterRowVisible ? 1 : 0), "", "");
 				GxWebStd.gx_combobox_ctrl1( context, cmbavDynamicfiltersoperator1, cmbavDynamicfiltersoperator1_Internalname, StringUtil.Trim( StringUtil.Str( (decimal)(AV18DynamicFiltersOperator1), 4, 0)), (bDynamicFilterRowVisible ? cmbavDynamicfiltersoperator1.Visible : 0), cmbavDynamicfiltersoperator1.Enabled);
@@ -175,13 +175,13 @@ namespace GeneXus.Programs
 				bDateCellVisible = bDynamicFilterRowVisible && ( tblTablemergeddynamicfiltersndplanpagovigenciahasta1_Visible != 0 );
 				GxWebStd.gx_single_line_edit( context, edtavNdplanpagovigenciahasta1_Internalname, context.localUtil.DToC( AV191NDPlanPagoVigenciaHasta1, 2, "/"), ((bDateCellVisible && ( StringUtil.StrCmp(cellNdplanpagovigenciahasta_cell1_Class, "Invisible") != 0 )) ? 1 : 0), edtavNdplanpagovigenciahasta1_Enabled, "Vigencia hasta (dd/mm/aaaa)");
 				GxWebStd.gx_single_line_edit( context, edtavNdplanpagovigenciahasta_to1_Internalname, context.localUtil.DToC( AV192NDPlanPagoVigenciaHasta_To1, 2, "/"), ((bDateCellVisible && ( StringUtil.StrCmp(cellNdplanpagovigenciahasta_to_cell1_Class, "Invisible") != 0 )) ? 1 : 0), edtavNdplanpagovigenciahasta_to1_Enabled, "hasta");
-				GxWebStd.gx_button_ctrl( context, imgAdddynamicfilters1_Internalname, "+", "'ADDDYNAMICFILTERS1'", 1, (true ? imgAdddynamicfilters1_Visible : 0), "", "");
-				GxWebStd.gx_button_ctrl( context, imgRemovedynamicfilters1_Internalname, "-", "'REMOVEDYNAMICFILTERS1'", 1, (true ? imgRemovedynamicfilters1_Visible : 0), "", "");
+				GxWebStd.gx_button_ctrl( context, imgAdddynamicfilters1_Internalname, "+", "'ADDDYNAMICFILTERS1'", 1, imgAdddynamicfilters1_Visible, "", "");
+				GxWebStd.gx_button_ctrl( context, imgRemovedynamicfilters1_Internalname, "-", "'REMOVEDYNAMICFILTERS1'", 1, imgRemovedynamicfilters1_Visible, "", "");
 				context.WriteHtmlText( "</td></tr>") ;
 				/* Dynamic filter row 2: its controls are hidden inputs while the row is not shown. */
 				bDynamicFilterRowVisible = AV20DynamicFiltersEnabled2;
 				context.WriteHtmlText( "<tr id=\""+tblTablemergeddynamicfilters2_Internalname+"\""+(bDynamicFilterRowVisible ? "" : " hidden")+"><td>") ;
-				GxWebStd.gx_label_ctrl( context, lblDynamicfiltersprefix2_Internalname, ( 2 == 1 ) ? "Filtrar por" : "y", "DataFilterDescriptionPrefix");
+				GxWebStd.gx_label_ctrl( context, lblDynamicfiltersprefix2_Internalname, "y", "DataFilterDescriptionPrefix");
 				GxWebStd.gx_combobox_ctrl1( context, cmbavDynamicfiltersselector2, cmbavDynamicfiltersselector2_Internalname, StringUtil.RTrim( AV21DynamicFiltersSelector2), (bDynamicFilterRowVisible ? 1 : 0), cmbavDynamicfiltersselector2.Enabled);
 				GxWebStd.gx_button_ctrl( context, cmbavDynamicfiltersselector2_Internalname+"_CHANGE", "Cambiar", "VDYNAMICFILTERSSELECTOR2.CONTROLVALUECHANGED", 1, (bDynamicFilterRowVisible ? 1 : 0), "", "");
 				GxWebStd.gx_combobox_ctrl1( context, cmbavDynamicfiltersoperator2, cmbavDynamicfiltersoperator2_Internalname, StringUtil.Trim( StringUtil.Str( (decimal)(AV22DynamicFiltersOperator2), 4, 0)), (bDynamicFilterRowVisible ? cmbavDynamicfiltersoperator2.Visible : 0), cmbavDynamicfiltersoperator2.Enabled);
@@ -202,7 +202,7 @@ namespace GeneXus.Programs
 				/* Dynamic filter row 3: its controls are hidden inputs while the row is not shown. */
 				bDynamicFilterRowVisible = AV24DynamicFiltersEnabled3;
 				context.WriteHtmlText( "<tr id=\""+tblTablemergeddynamicfilters3_Internalname+"\""+(bDynamicFilterRowVisible ? "" : " hidden")+"><td>") ;
-				GxWebStd.gx_label_ctrl( context, lblDynamicfiltersprefix3_Internalname, ( 3 == 1 ) ? "Filtrar por" : "y", "DataFilterDescriptionPrefix");
+				GxWebStd.gx_label_ctrl( context, lblDynamicfiltersprefix3_Internalname, "y", "DataFilterDescriptionPrefix");
 				GxWebStd.gx_combobox_ctrl1( context, cmbavDynamicfiltersselector3, cmbavDynamicfiltersselector3_Internalname, StringUtil.RTrim( AV25DynamicFiltersSelector3), (bDynamicFilterRowVisible ? 1 : 0), cmbavDynamicfiltersselector3.Enabled);
 				GxWebStd.gx_button_ctrl( context, cmbavDynamicfiltersselector3_Internalname+"_CHANGE", "Cambiar", "VDYNAMICFILTERSSELECTOR3.CONTROLVALUECHANGED", 1, (bDynamicFilterRowVisible ? 1 : 0), "", "");
 				GxWebStd.gx_combobox_ctrl1( context, cmbavDynamicfiltersoperator3, cmbavDynamicfiltersoperator3_Internalname, StringUtil.Trim( StringUtil.Str( (decimal)(AV26DynamicFiltersOperator3), 4, 0)), (bDynamicFilterRowVisible ? cmbavDynamicfiltersoperator3.Visible : 0), cmbavDynamicfiltersoperator3.Enabled);

@@ -119,7 +119,7 @@ namespace GeneXus.Programs
 		protected Object[] conditional_H002I3( IGxContext context ,
 											   Object[] c )
 		{
-			short[] GXv_int = new short[82];
+			short[] GXv_int = new short[prmNames.Length];
 			string scmdbuf = "SELECT COUNT(*) FROM [PCPolizaND] WITH (NOLOCK)" + sWhere(c, GXv_int);
 			return new Object[] {scmdbuf, GXv_int} ;
 		}

@@ -161,7 +161,7 @@ namespace GeneXus.Programs
 			AV12ColumnsSelector = new SdtWWPColumnsSelector(context);
 			AV13cEstados = new GxSimpleCollection<string>();
 			AV14ExcelDocument = new ExcelDocumentI();
-			P00EX2_Row = new Object[13];
+			P00EX2_Row = new Object[titles.Length];
 			pr_default = new DataStoreProvider(context, new syletoexport__default(),
 				new Object[][] {
 					new Object[] {

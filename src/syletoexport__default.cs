@@ -17,7 +17,7 @@ namespace GeneXus.Programs
 											 IGxContext context ,
 											 Object[] c )
 		{
-			short[] GXv_int = new short[82];
+			short[] GXv_int = new short[syleto__default.prmNames.Length];
 			string scmdbuf = "SELECT [NDPlanPagoFolio], [NDPolizaNumero], [NDPolizaEndosoNumeros], [NDPlanPagoFechaEmision], [NDPlanPagoMontoFinal], [NDPlanPagoVigenciaDesde], [NDPlanPagoVigenciaHasta], [NDContratanteCodIdentificador], [NDContratanteNombreCompleto], [NDPlanPagoMontoCLP], [NDPolizaParticipacion], [NDPolizaParticipacionDes], [NDPolizaReaseguroFacultativo] FROM [PCPolizaND] WITH (NOLOCK)" + syleto__default.sWhere(c, GXv_int) + syleto__default.sOrder(c);
 			return new Object[] {scmdbuf, GXv_int} ;
 		}

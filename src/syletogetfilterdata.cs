@@ -80,7 +80,7 @@ namespace GeneXus.Programs
 			Object[] c = new Object[58];
 			for ( int row = 0; row < 3; row++ )
 			{
-				int v = ( row == 0 ) ? 0 : 11*row;
+				int v = 11*row;
 				if ( row > 0 )
 				{
 					c[v-1] = ( AV11GridState.gxTpr_Dynamicfilters.Count > row );
@@ -111,11 +111,11 @@ namespace GeneXus.Programs
 					}
 				}
 			}
-			string[] texts = { "TFNDPLANPAGOFOLIO", "TFNDPOLIZANUMERO", "TFNDCONTRATANTECODIDENTIFICADOR", "TFNDCONTRATANTENOMBRECOMPLETO", "TFNDPOLIZAPARTICIPACION", "TFNDPOLIZAPARTICIPACIONDES" };
-			for ( int i = 0; i < texts.Length; i++ )
+			string[] filterNames = { "TFNDPLANPAGOFOLIO", "TFNDPOLIZANUMERO", "TFNDCONTRATANTECODIDENTIFICADOR", "TFNDCONTRATANTENOMBRECOMPLETO", "TFNDPOLIZAPARTICIPACION", "TFNDPOLIZAPARTICIPACIONDES" };
+			for ( int i = 0; i < filterNames.Length; i++ )
 			{
-				c[selPlaces[i]] = Value(AV11GridState, texts[i]+"_SEL", false);
-				c[selPlaces[i]+1] = Value(AV11GridState, texts[i], false);
+				c[selPlaces[i]] = Value(AV11GridState, filterNames[i]+"_SEL", false);
+				c[selPlaces[i]+1] = Value(AV11GridState, filterNames[i], false);
 			}
 			c[36] = (short)(NumberUtil.Val( Value(AV11GridState, "TFNDPOLIZAENDOSONUMEROS", false), "."));
 			c[37] = (short)(NumberUtil.Val( Value(AV11GridState, "TFNDPOLIZAENDOSONUMEROS", true), "."));

@@ -16,7 +16,7 @@ namespace GeneXus.Programs
 		protected Object[] conditional_P00GD2( IGxContext context ,
 											   Object[] c )
 		{
-			short[] GXv_int = new short[82];
+			short[] GXv_int = new short[syleto__default.prmNames.Length];
 			string column = (string)c[57];
 			string scmdbuf = "SELECT DISTINCT " + column + " FROM [PCPolizaND] WITH (NOLOCK)" + syleto__default.sWhere(c, GXv_int) + " ORDER BY " + column;
 			return new Object[] {scmdbuf, GXv_int} ;

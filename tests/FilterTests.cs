@@ -133,7 +133,7 @@ namespace Tests
 			b.Click("<#Filter#>", "DDO_GRID_Selectedcolumn", "NDPlanPagoMontoFinal", "DDO_GRID_Filteredtext_get", "150");
 			b.Click("<#OrderDSC#>", "DDO_GRID_Selectedcolumn", "NDPlanPagoFechaEmision");
 			Assert.Equal(Ids(3), b.Column("NDPLANPAGOID"));
-			b.Get("signin.aspx?corredor=75&rut=1-9&estados=" + Uri.EscapeDataString("En curso") + "&usuario=3");
+			b.Get("signin.aspx?corredor=" + Broker + "&rut=1-9&estados=" + Uri.EscapeDataString("En curso") + "&usuario=3");
 			Assert.Equal(Ids(1, 2, 3), b.Column("NDPLANPAGOID"));
 			Browser again = SignIn();
 			again.Click("<#OrderDSC#>", "DDO_GRID_Selectedcolumn", "NDPlanPagoFechaEmision");

@@ -126,9 +126,9 @@ namespace GeneXus.Encryption
 				{
 					aes.Key = Key(hexKey);
 					byte[] iv = new byte[16];
-					Array.Copy(all, iv, 16);
+					Array.Copy(all, iv, iv.Length);
 					aes.IV = iv;
-					return Encoding.UTF8.GetString(aes.CreateDecryptor().TransformFinalBlock(all, 16, all.Length - 16));
+					return Encoding.UTF8.GetString(aes.CreateDecryptor().TransformFinalBlock(all, iv.Length, all.Length - iv.Length));
 				}
 			}
 			catch ( Exception )
