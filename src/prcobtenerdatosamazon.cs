@@ -230,8 +230,8 @@ namespace GeneXus.Programs
 		}
 
 		/// <summary>
-		/// Columns 1 to 4 map to type, attribute, value and ID, each with its null flag; the value
-		/// is read as long text.
+		/// Columns 1 to 4 map to type, attribute, value and ID, the first three with their null
+		/// flags; the value is read as long text.
 		/// </summary>
 		public void getResults( int cursor ,
 								IFieldGetter rslt ,

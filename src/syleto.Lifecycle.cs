@@ -413,7 +413,7 @@ namespace GeneXus.Programs
 			/* No list control here takes its items from the database: nothing to load. */
 		}
 
-		/// <summary>Keeps the grid's paging values for the next post, and the hashes of the row.</summary>
+		/// <summary>Keeps the grid's paging values for the next post.</summary>
 		protected void send_integrity_footer_hashes( )
 		{
 			GxWebStd.gx_hidden_field( context, sPrefix+"GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));

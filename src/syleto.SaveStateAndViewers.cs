@@ -19,7 +19,7 @@ namespace GeneXus.Programs
 	{
 		protected void S192( )
 		{
-			/* 'LOADAGREEMENTSTATE' Routine */
+			/* 'SAVEGRIDSTATE' Routine */
 			AV11GridState.FromXml(AV51Session.Get(AV314Pgmname+"GridState"), null, "WWPGridState", "PortalCorredores");
 			AV11GridState.gxTpr_Orderedby = AV14OrderedBy;
 			AV11GridState.gxTpr_Ordereddsc = AV15OrderedDsc;
@@ -37,7 +37,7 @@ namespace GeneXus.Programs
 			new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalueandsel(context ).execute(  ref  AV11GridState, "TFNDPOLIZAPARTICIPACION", ((String.IsNullOrEmpty(StringUtil.RTrim( AV246TFNDPolizaParticipacion))==false)), 0, AV246TFNDPolizaParticipacion, "", ((String.IsNullOrEmpty(StringUtil.RTrim( AV247TFNDPolizaParticipacion_Sel))==false)), AV247TFNDPolizaParticipacion_Sel, "");
 			new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalueandsel(context ).execute(  ref  AV11GridState, "TFNDPOLIZAPARTICIPACIONDES", ((String.IsNullOrEmpty(StringUtil.RTrim( AV250TFNDPolizaParticipacionDes))==false)), 0, AV250TFNDPolizaParticipacionDes, "", ((String.IsNullOrEmpty(StringUtil.RTrim( AV251TFNDPolizaParticipacionDes_Sel))==false)), AV251TFNDPolizaParticipacionDes_Sel, "");
 			new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute(  ref  AV11GridState, "TFNDPOLIZAREASEGUROFACULTATIVO_SEL", ((AV254TFNDPolizaReaseguroFacultativo_Sel!=0)), 0, StringUtil.Trim( StringUtil.Str( (decimal)(AV254TFNDPolizaReaseguroFacultativo_Sel), 1, 0)), "");
-			/* Execute user subroutine: 'LOADDYNFILTERSSTATE' */
+			/* Execute user subroutine: 'SAVEDYNFILTERSSTATE' */
 			S212 ();
 			if (returnInSub) return;
 			AV11GridState.gxTpr_Pagesize = StringUtil.Str( (decimal)(subGrid_Rows), 10, 0);
@@ -47,7 +47,7 @@ namespace GeneXus.Programs
 
 		protected void S212( )
 		{
-			/* 'LOADDYNFILTERSSTATE' Routine */
+			/* 'SAVEDYNFILTERSSTATE' Routine */
 			AV11GridState.gxTpr_Dynamicfilters.Clear();
 			if ( ! AV29DynamicFiltersIgnoreFirst )
 			{

@@ -1,7 +1,7 @@
 /*
  * The manage-filters menu of a grid: "Limpiar filtros" (event key <#Clean#>), "Guardar filtro como"
- * (<#Save#>) and one option a filter saved under the key given. The saved filters are a JSON object, name to grid-state XML,
- * kept as the user's value of that key (see saveuserkeyvalue); a saved filter's event key is
+ * (<#Save#>) and one option per filter saved under the key given. The saved filters are a JSON
+ * object, name to grid-state XML, kept as the user's value of that key (see saveuserkeyvalue); a saved filter's event key is
  * "<#Filter#>" followed by its name. The hide call and the filters table name are the menu's
  * client action, which this page does not use.
  */
