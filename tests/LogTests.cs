@@ -48,11 +48,10 @@ namespace Tests
 		[Fact]
 		public void RestPostThroughTheWebHostWritesTheLine( )
 		{
-			string dayFile = Files.DayLog();
-			File.Delete(dayFile);
+			File.Delete(DayFile);
 			string reply = Web.Post("rest/logtxt", "{\"Programname\":\"Rest\",\"Input\":\"por servicio\"}");
 			Assert.Equal("", reply);
-			Assert.EndsWith(" - Rest - por servicio", File.ReadAllLines(dayFile)[0]);
+			Assert.EndsWith(" - Rest - por servicio", File.ReadAllLines(DayFile)[0]);
 		}
 
 		[Fact]
